@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace CalneVik.Classes
+{
+    public class FFMpeg
+    {
+        /// <summary>
+        /// Runs ffmpeg.exe from the application folder with only an input file. Returns {true:
+        /// duration in ms}, {false: -1} on any exception, or an empty dictionary when no Duration
+        /// line appears. The method has no await, so it runs synchronously.
+        /// </summary>
+        public async Task<Dictionary<bool,Double>> getMilliSeconds(String filePath)
+        {
+            Double duration = 0;
+            Dictionary<bool, Double> output = new Dictionary<bool, Double>();
+            try
+            {
+                Process ffmpegProcess = new Process();
+                ffmpegProcess.StartInfo = new ProcessStartInfo()
+                {
+                    FileName = Path.Combine(Application.StartupPath, "ffmpeg.exe"),
+                    Arguments = string.Format(" -i \"{0}\"", filePath),
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    CreateNoWindow = true
+                };
+
+                // uses the StandardError stream because FFMpeg redirects all stream to stderr
+                ffmpegProcess.Start();
+                String currentLine;
+                while ((currentLine = ffmpegProcess.StandardOutput.ReadLine()) != null)
+                {
+                    if (currentLine.Trim().StartsWith("Duration:"))
+                    {
+                        duration = TimeSpan.Parse(currentLine.Trim().Split(',')[0].Replace("Duration: ", "").Trim()).TotalMilliseconds;
+                        output.Add(true, duration);
+                        break;
+                    }
+                }
+                while ((currentLine = ffmpegProcess.StandardError.ReadLine()) != null)
+                {
+                    if (currentLine.Trim().StartsWith("Duration:"))
+                    {
+                        // Example: "Duration: 00:01:23.45, start: ..." yields 00:01:23.45, which
+                        // is 83450 ms. A value that is not a time throws and ends as {false: -1}.
+                        duration = TimeSpan.Parse(currentLine.Trim().Split(',')[0].Replace("Duration: ", "").Trim()).TotalMilliseconds;
+                        output.Add(true, duration);
+                        break;
+                    }
+                }
+
+                ffmpegProcess.WaitForExit();
+            }
+            catch (Exception)
+            {
+                output.Add(false, -1);
+            }
+            return output;
+        }
+    }
+}
