@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Free_Snipipng_Tool.Classes.ShapesTypes;
+using static Free_Snipipng_Tool.Classes.ShapesTypes;
 
 namespace CalneVik
 {

@@ -1,7 +1,5 @@
 using Free_Snipipng_Tool.Classes;
-using CalneVik.Controllers;
 using CalneVik.Properties;
-using Screen_Recorder.Classes.Settings;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -45,7 +43,6 @@ namespace CalneVik
         private bool rightMiddleSelected = false;
         private bool rectangleSelected = false;
 
-        public static ShapesTypes.ShapeTypes currentshape;
         private Point StartPoint;  //For rubberbanding
         private Point EndPoint;
         UndoRedo undoactions;
@@ -72,8 +69,6 @@ namespace CalneVik
         private bool fillCircle;
         private bool fillRectangle;
         private int _h = 15;
-
-        private ToolStrip toolStrip1, toolStrip2;
 
         private int blurStrength;
 

@@ -518,7 +518,7 @@ namespace CalneVik
             try
             {
                 // Settings are reloaded after the dialog is cancelled.
-                frmOptions optionDialog = new frmOptions(license, 0, 0);
+                CalneVik.Classes.frmSettings optionDialog = new CalneVik.Classes.frmSettings(license, 0, 0);
 
                 if (DialogResult.Cancel == optionDialog.ShowDialog())
                 {
@@ -704,7 +704,7 @@ namespace CalneVik
                         if (keyCombo1 == 0)
                         {
 
-                            ProcessNewStatus.HandleAction("HotKey:Combination", new object[] { System.Windows.Input.ModifierKeys.None, System.Windows.Input.Key.Snapshot });
+                            ProcessNewStatus.HandleAction("HotKey:Combination", new object[] { System.Windows.Input.ModifierKeys.None, Keys.Snapshot });
                         }
                         else
                         {
@@ -971,7 +971,7 @@ namespace CalneVik
         {
             try
             {
-                frmOptions optionDialog = new frmOptions(license, 11, 0);
+                CalneVik.Classes.frmSettings optionDialog = new CalneVik.Classes.frmSettings(license, 8, 0);
 
                 if (DialogResult.Cancel == optionDialog.ShowDialog())
                 {

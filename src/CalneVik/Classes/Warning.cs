@@ -1,6 +1,5 @@
 using Activatar;
 using System;
-using CalneVik.Forms;
 using System.Windows.Forms;
 
 namespace CalneVik.Classes

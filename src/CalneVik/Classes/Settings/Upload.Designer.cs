@@ -1,0 +1,9 @@
+namespace CalneVik.Classes.Settings
+{
+    partial class Upload
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
