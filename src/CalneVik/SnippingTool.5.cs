@@ -79,34 +79,28 @@ namespace CalneVik
         public static SnippingTool SnipFull(ScreenshotType type, ProductLicense license, bool restoreSnip, bool fullscreen) { return null; }
         public static SnippingTool FromShortcut(ScreenshotType type, ProductLicense license, bool restoreSnip, int w, int h, int x, int y) { return null; }
 
-        private void arrow() { }
-        private void number() { }
-        private void text() { }
-        private void upload() { }
+        private void upload()
+        {
+            CalneVik.Classes.Track.Action(new CalneVik.Classes.Page() { hostname = "capture-app.example", docpath = "/snip-upload", doctitle = "Snip Upload" });
+            exitDrawingMode(false);
+            frmCopy fr = new frmCopy(undoactions.lstShape, untouched, textEntry, rcSelect, false, license, true);
+
+            if (DialogResult.OK == fr.ShowDialog())
+            {
+                snip = fr.snip;
+            }
+
+            dummyThread = new Thread(() => dummy(""));
+            dummyThread.IsBackground = true;
+            dummyThread.Start();
+        }
         private void fullscreen() { }
         private void restore() { }
-        private void colorPicker() { }
-        private void MoveTinyButtons() { }
         private void customWxH(int w, int h, int x, int y) { }
         private void customWxHShortcut(int w, int h, int x, int y) { }
 
         private void btnFullScreen_Click(object sender, EventArgs e) { }
         private void btnWxH_Click(object sender, EventArgs e) { }
-        private void BtnCollage_Click(object sender, EventArgs e) { }
-        private void btnMore_ButtonClick(object sender, EventArgs e) { }
-        private void captureScrollingWindowToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void importImageToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void rotateSelectionToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void aIToolStripMenuItem_Click(object sender, EventArgs e) { }
-        private void btnExitDrawing_Click(object sender, EventArgs e) { }
-        private void btnArrow_Click(object sender, EventArgs e) { }
-        private void btnText_Click(object sender, EventArgs e) { }
-        private void btnBlur_Click(object sender, EventArgs e) { }
-        private void btnRotate_Click(object sender, EventArgs e) { }
-        private void tinyButton1_Click(object sender, EventArgs e) { }
-        private void tinyButton5_Click(object sender, EventArgs e) { }
-        private void BtnNumber_MouseUp(object sender, MouseEventArgs e) { }
-        private void OpenLineSizeeControl(object sender, MouseEventArgs e) { }
         private void SnippingTool_FormClosing(object sender, FormClosingEventArgs e) { }
     }
 }

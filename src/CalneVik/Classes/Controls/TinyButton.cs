@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace CalneVik.Controls
+{
+    public class TinyButton : Control { }
+}

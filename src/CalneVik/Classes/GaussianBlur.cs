@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace CalneVik.Classes
+{
+    public class GaussianBlur
+    {
+        public GaussianBlur(Bitmap image) { }
+        public Bitmap Process(int radius) { return null; }
+    }
+}

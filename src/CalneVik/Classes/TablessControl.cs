@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace CalneVik.Classes
+{
+    public class TablessControl : TabControl { }
+}

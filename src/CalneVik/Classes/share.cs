@@ -1,0 +1,8 @@
+
+namespace CalneVik.Classes
+{
+    public static class share
+    {
+        public static string on(string service, string link) { return link; }
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace CalneVik.Utils.Forms
+{
+    public class AuthForm : Form { }
+}

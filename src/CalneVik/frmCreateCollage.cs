@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using Activatar;
+
+namespace CalneVik
+{
+    public class frmCreateCollage : Form
+    {
+        public frmCreateCollage(ProductLicense license) { }
+    }
+}

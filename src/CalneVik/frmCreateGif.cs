@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using Activatar;
+
+namespace CalneVik
+{
+    public class frmCreateGif : Form
+    {
+        public frmCreateGif(ProductLicense license) { }
+        public void shutdown() { }
+    }
+}

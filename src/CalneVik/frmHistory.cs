@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace CalneVik
+{
+    public class frmHistory : Form
+    {
+        public frmHistory() { }
+    }
+}

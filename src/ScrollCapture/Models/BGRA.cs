@@ -1,0 +1,8 @@
+
+namespace ScrollCapture.Models
+{
+    public struct BGRA
+    {
+        public byte blue, green, red, alpha;
+    }
+}
