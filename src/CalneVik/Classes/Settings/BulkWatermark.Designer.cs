@@ -104,6 +104,7 @@ namespace CalneVik.Classes.Settings
             this.btnCancelWatermarking.TabIndex = 8;
             this.btnCancelWatermarking.Text = "Cancel";
             this.btnCancelWatermarking.UseVisualStyleBackColor = true;
+            this.btnCancelWatermarking.Click += new System.EventHandler(this.btnCancelWatermarking_Click);
             // 
             // btnStartWatermarking
             // 

@@ -75,6 +75,11 @@ namespace CalneVik.Classes.Settings
             
         }
 
+        private void btnCancelWatermarking_Click(object sender, EventArgs e)
+        {
+            WaterMarkingCancelled = b.IsBusy;
+        }
+
         private void btnClearSelection_Click(object sender, EventArgs e)
         {
             gridWatermarkImages.Rows.Clear();
