@@ -1,6 +1,9 @@
-using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Activatar;
 using CalneVik.Properties;
+using NHotkey.WindowsForms;
 using Xunit;
 
 namespace CalneVik.Tests
@@ -8,14 +11,29 @@ namespace CalneVik.Tests
     public class StartTests
     {
         [Fact]
+        public void StartCreatesTrayMenuAndRegistersPrintScreen()
+        {
+            using (var t = new tray())
+            {
+                var menu = (ContextMenuStrip)typeof(tray).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t);
+                var texts = menu.Items.OfType<ToolStripItem>().Select(i => i.Text).ToList();
+                Assert.Contains("Take a snip", texts);
+                Assert.Contains("Settings", texts);
+                Assert.Contains("Exit", texts);
+                Assert.Equal(Keys.Snapshot, HotkeyManager.Current.Hotkeys["Hotkey1"].Item1);
+                Assert.NotEqual("", Settings.Default.outputFolder);
+            }
+        }
+
+        [Fact]
         public void SettingsSurviveSaveAndReload()
         {
             Settings.Default.lineSize = 7;
-            Settings.Default.penColor = Color.Blue;
+            Settings.Default.penColor = System.Drawing.Color.Blue;
             Settings.Default.Save();
             Settings.Default.Reload();
             Assert.Equal(7, Settings.Default.lineSize);
-            Assert.Equal(Color.Blue.ToArgb(), Settings.Default.penColor.ToArgb());
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), Settings.Default.penColor.ToArgb());
             Assert.Equal(".png", Settings.Default.saveAs);
         }
 
@@ -24,13 +42,9 @@ namespace CalneVik.Tests
         {
             var product = new CalneVik.Classes.Get();
             ProductLicense license = new ProductLicenseManager(product.RSAPublicKey()).LoadLicense(product.ID().ToString() + product.Title());
-            Assert.NotEqual(LicenseStatus.Valid, license.Status);
-            Assert.NotEqual(LicenseStatus.ValidIrrevocable, license.Status);
-            Assert.NotEqual(LicenseStatus.Lifetime, license.Status);
-            Assert.NotEqual(LicenseStatus.Genuine, license.Status);
-            Assert.NotEqual(LicenseStatus.Activated, license.Status);
-            Assert.NotEqual(LicenseStatus.Trial, license.Status);
-            Assert.NotEqual((LicenseStatus)0, license.Status);
+            LicenseStatus[] accepted = { LicenseStatus.Valid, LicenseStatus.ValidIrrevocable, LicenseStatus.Lifetime, LicenseStatus.Monthly,
+                LicenseStatus.Genuine, LicenseStatus.GenuineAdvantage, LicenseStatus.Activated, LicenseStatus.Limited, LicenseStatus.Licensed, LicenseStatus.Trial, 0 };
+            Assert.DoesNotContain(license.Status, accepted);
         }
     }
 }
