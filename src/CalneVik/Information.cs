@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -29,6 +30,23 @@ namespace CalneVik
         /// copies them in.
         /// </summary>
         public static string[] Args = null;
+
+        /// <summary>
+        /// Opens a link or a file, or prints it with the "Print" verb, through the Windows shell. Elsewhere
+        /// mono's shell execute cannot reach the desktop, so xdg-open opens and lp prints.
+        /// </summary>
+        public static void Open(ProcessStartInfo startInfo)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start(startInfo);
+            else
+                Process.Start(startInfo.Verb == "Print" ? "lp" : "xdg-open", "\"" + startInfo.FileName + "\"");
+        }
+
+        public static void Open(string target)
+        {
+            Open(new ProcessStartInfo(target));
+        }
 
         private static bool recordAudio = false;
         private static bool recordCamera = false;

@@ -443,7 +443,7 @@ namespace CalneVik
                 }
             };
 
-            System.Diagnostics.Process.Start("https://social.example/capture-app");
+            Information.Open("https://social.example/capture-app");
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
@@ -778,7 +778,7 @@ namespace CalneVik
                 }
             };
 
-            System.Diagnostics.Process.Start("https://social.example/capture-app");
+            Information.Open("https://social.example/capture-app");
         }
 
         private void toolStripButton2_Click_1(object sender, EventArgs e)
@@ -855,7 +855,7 @@ namespace CalneVik
         {
             if (license.Status != LicenseStatus.Lifetime && license.Status != LicenseStatus.Monthly)
             {
-                System.Diagnostics.Process.Start("https://capture-app.example/post/capture-scrolling-window");
+                Information.Open("https://capture-app.example/post/capture-scrolling-window");
                 frmMessage fmd = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
 
                 fmd.ShowDialog();
@@ -874,7 +874,7 @@ namespace CalneVik
         {
             if (license.Status != LicenseStatus.Lifetime && license.Status != LicenseStatus.Monthly)
             {
-                System.Diagnostics.Process.Start("https://capture-app.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Active-Window");
+                Information.Open("https://capture-app.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Active-Window");
                 frmMessage fmd = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
 
                 fmd.ShowDialog();

@@ -321,7 +321,7 @@ namespace CalneVik
                         {
                             frmMessage frm1 = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
                             frm1.ShowDialog();
-                            Process.Start("https://capture-app.example/post/save-snip-screenshots-as-pdf");
+                            Information.Open("https://capture-app.example/post/save-snip-screenshots-as-pdf");
                             return;
                         }
 
@@ -577,7 +577,7 @@ namespace CalneVik
                                         FileName = tempFilename1,
                                         Verb = "Print"
                                     };
-                                    p.Start();
+                                    Information.Open(p.StartInfo);
                                 }
                             }
                             catch
@@ -595,7 +595,7 @@ namespace CalneVik
                                 FileName = tempFilename,
                                 Verb = "Print"
                             };
-                            p.Start();
+                            Information.Open(p.StartInfo);
                         }
                     }
 

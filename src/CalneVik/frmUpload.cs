@@ -525,7 +525,7 @@ namespace CalneVik
                 Invoke((MethodInvoker)delegate
                 {
                     finish("Completed", "");
-                    Process.Start(response.First().Value);
+                    Information.Open(response.First().Value);
                     Close();
                 });
             }
@@ -796,7 +796,7 @@ namespace CalneVik
                         history.insertRemote(new itemRemote() { service = "ImgHostr Share", url = shareLink, datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
                         if (share != "qr")
                         {
-                            Process.Start(CalneVik.Classes.share.on(share, shareLink));
+                            Information.Open(CalneVik.Classes.share.on(share, shareLink));
                             // Replaces the 60-second close timer with a 1 ms one. timer_Elapsed
                             // then closes the form because share is non-empty, unless the
                             // information panel setting is on.
@@ -1597,7 +1597,7 @@ namespace CalneVik
         {
             try
             {
-                if (IsWebUrl(txtImgHostrLink.Text)) { Process.Start(txtImgHostrLink.Text); Close(); }
+                if (IsWebUrl(txtImgHostrLink.Text)) { Information.Open(txtImgHostrLink.Text); Close(); }
             }
             catch { }
         }
@@ -1805,7 +1805,7 @@ namespace CalneVik
         {
             try
             {
-                if (IsWebUrl(txtImgHostrLink.Text)) { Process.Start(txtImgHostrLink.Text); Close(); }
+                if (IsWebUrl(txtImgHostrLink.Text)) { Information.Open(txtImgHostrLink.Text); Close(); }
             }
             catch { }
         }
@@ -1819,7 +1819,7 @@ namespace CalneVik
             try
             {
                 if (ftpLink == "") { return; }
-                Process.Start(ftpLink);
+                Information.Open(ftpLink);
             }
             catch (Exception)
             {
@@ -1834,7 +1834,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(dropboxLink)) { return; }
-                Process.Start(dropboxLink);
+                Information.Open(dropboxLink);
             }
             catch (Exception)
             {
@@ -1849,7 +1849,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(googledriveLink)) { return; }
-                Process.Start(googledriveLink);
+                Information.Open(googledriveLink);
             }
             catch (Exception)
             {
@@ -1864,7 +1864,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(onedriveLink)) { return; }
-                Process.Start(onedriveLink);
+                Information.Open(onedriveLink);
             }
             catch (Exception)
             {
@@ -1879,7 +1879,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(s3Link)) { return; }
-                Process.Start(s3Link);
+                Information.Open(s3Link);
             }
             catch (Exception)
             {
@@ -1894,7 +1894,7 @@ namespace CalneVik
             try
             {
                 if (webrequestLink == "") { return; }
-                Process.Start(webrequestLink);
+                Information.Open(webrequestLink);
             }
             catch (Exception)
             {
@@ -1909,7 +1909,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(fstLink)) { return; }
-                Process.Start(fstLink);
+                Information.Open(fstLink);
             }
             catch (Exception)
             {
@@ -1937,7 +1937,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imggurLink)) { return; }
-                Process.Start(imggurLink);
+                Information.Open(imggurLink);
             }
             catch (Exception)
             {
@@ -1972,7 +1972,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(flickrLink)) { return; }
-                Process.Start(flickrLink);
+                Information.Open(flickrLink);
             }
             catch (Exception)
             {
@@ -2008,7 +2008,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imageShackLink)) { return; }
-                Process.Start(imageShackLink);
+                Information.Open(imageShackLink);
             }
             catch (Exception)
             {
@@ -2032,7 +2032,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imgBBLink)) { return; }
-                Process.Start(imgBBLink);
+                Information.Open(imgBBLink);
             }
             catch (Exception)
             {

@@ -964,7 +964,7 @@ namespace CalneVik
 
         private void feedbackToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://screencap.example/feedback");
+            Information.Open("https://screencap.example/feedback");
         }
 
         private void aboutSoftwareToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1226,7 +1226,7 @@ namespace CalneVik
             // Without it, the help page and a message are shown instead.
             if (license.Status != Activatar.LicenseStatus.Valid && license.Status != Activatar.LicenseStatus.ValidIrrevocable)
             {
-                System.Diagnostics.Process.Start("https://screencap.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Custom-Width-Height");
+                Information.Open("https://screencap.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Custom-Width-Height");
                 frmMessage m = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
                 m.ShowDialog();
                 return;
@@ -1248,7 +1248,7 @@ namespace CalneVik
         {
             if (license.Status != Activatar.LicenseStatus.Valid && license.Status != Activatar.LicenseStatus.ValidIrrevocable)
             {
-                System.Diagnostics.Process.Start("https://screencap.example/post/capture-scrolling-window");
+                Information.Open("https://screencap.example/post/capture-scrolling-window");
                 frmMessage m = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
                 m.ShowDialog();
                 return;
@@ -1266,7 +1266,7 @@ namespace CalneVik
             {
                 if (license.Status != Activatar.LicenseStatus.Valid && license.Status != Activatar.LicenseStatus.ValidIrrevocable)
                 {
-                    System.Diagnostics.Process.Start("https://screencap.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Active-Window");
+                    Information.Open("https://screencap.example/page/how-to-take-custom-size-snips-or-fullscreen-screenshots#Active-Window");
                     frmMessage m = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
                     m.ShowDialog();
                     return;

@@ -42,7 +42,7 @@ namespace CalneVik.Extra
         private void pictureBox1_Click_1(object sender, System.EventArgs e)
         {
             Track.Action(new Page(){hostname = "vendor.example", docpath  = "/offer-clicked", doctitle = "Offer Clicked"});
-            System.Diagnostics.Process.Start("https://vendor.example/compare-versions");
+            Information.Open("https://vendor.example/compare-versions");
             Close();
         }
     }

@@ -90,7 +90,7 @@ namespace CalneVik.Classes.Settings
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("https://api.imgur.com/oauth2/addclient");
+            Information.Open("https://api.imgur.com/oauth2/addclient");
         }
 
         private void txtImgurApplicationID_TextChanged(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace CalneVik.Classes.Settings
 
         private void button4_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/imghostr");
+            Information.Open("https://vendor.example/integration/imghostr");
         }
 
         private void Button8_Click(object sender, EventArgs e)
@@ -243,42 +243,42 @@ namespace CalneVik.Classes.Settings
 
         private void Button18_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/imageshack");
+            Information.Open("https://vendor.example/integration/imageshack");
         }
 
         private void Button17_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/flickr");
+            Information.Open("https://vendor.example/integration/flickr");
         }
 
         private void Button16_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/imgur");
+            Information.Open("https://vendor.example/integration/imgur");
         }
 
         private void Button15_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/webservice");
+            Information.Open("https://vendor.example/integration/webservice");
         }
 
         private void Button14_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/ftp");
+            Information.Open("https://vendor.example/integration/ftp");
         }
 
         private void Button13_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/s3");
+            Information.Open("https://vendor.example/integration/s3");
         }
 
         private void Button12_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/setup-google-drive");
+            Information.Open("https://vendor.example/setup-google-drive");
         }
 
         private void Button11_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/setup-dropbox");
+            Information.Open("https://vendor.example/setup-dropbox");
         }
 
         private void Button10_Click(object sender, EventArgs e)
@@ -306,7 +306,7 @@ namespace CalneVik.Classes.Settings
 
         private void Button19_Click(object sender, EventArgs e)
         {
-            Process.Start("https://vendor.example/integration/imgbb");
+            Information.Open("https://vendor.example/integration/imgbb");
         }
 
         private void ToolStripButton13_Click(object sender, EventArgs e)

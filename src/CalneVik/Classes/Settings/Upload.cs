@@ -461,7 +461,7 @@ namespace CalneVik.Classes.Settings
 
 		private void btnAaccountCreate_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://imghostr.com/register");
+			Information.Open("http://imghostr.com/register");
 		}
 
 		private void chkDropboxUpload_CheckedChanged(object sender, EventArgs e)
@@ -515,16 +515,16 @@ namespace CalneVik.Classes.Settings
 			{
 				if (text == "googledrive")
 				{
-					System.Diagnostics.Process.Start("http://snapshot-app.example/?p=googledrive");
+					Information.Open("http://snapshot-app.example/?p=googledrive");
 				}
 				else if (text == "fst")
 				{
-					System.Diagnostics.Process.Start("http://snapshot-app.example/");
+					Information.Open("http://snapshot-app.example/");
 				}
 			}
 			else
 			{
-				System.Diagnostics.Process.Start("http://snapshot-app.example/?p=dropbox");
+				Information.Open("http://snapshot-app.example/?p=dropbox");
 			}
 		}
 
