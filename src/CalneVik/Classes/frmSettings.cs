@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -136,7 +135,7 @@ namespace CalneVik.Classes
             Row(p, "Licence", new Label { Text = license.Status.ToString(), AutoSize = true });
             Row(p, "", Command("Go Pro", () => new frmActivate(new Get()).ShowDialog()));
             LinkLabel buy = new LinkLabel { Text = "Buy an activation key", AutoSize = true };
-            buy.LinkClicked += (o, e) => Process.Start(Information.BuyNow);
+            buy.LinkClicked += (o, e) => Information.Open(Information.BuyNow);
             Row(p, "", buy);
             return p;
         }
