@@ -575,7 +575,7 @@ namespace CalneVik
                         progressBar1.Step = 1;
                         progressBar1.Maximum = 100;
                     }
-                    string URI = "https://imagehost.example/save-video.php";
+                    string URI = Settings.Default.imgHostrUrl + "save-video.php";
                     NameValueCollection parameters = new NameValueCollection();
                     FileHelper helper = new FileHelper();
                     parameters.Add("apikey", Settings.Default.apiKey);
@@ -1724,7 +1724,7 @@ namespace CalneVik
                 return;
             }
             string snipkey = "";
-            snipkey = txtImgHostrLink.Text.Replace("https://imagehost.example/", "");
+            snipkey = txtImgHostrLink.Text.Replace(Settings.Default.imgHostrUrl, "");
             if (snipkey == "")
             {
                 MessageBox.Show("Snip not found.");

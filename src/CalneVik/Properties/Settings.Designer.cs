@@ -446,6 +446,18 @@ namespace CalneVik.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://imagehost.example/")]
+        public string imgHostrUrl {
+            get {
+                return ((string)(this["imgHostrUrl"]));
+            }
+            set {
+                this["imgHostrUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string imgurApplicationID {
             get {
