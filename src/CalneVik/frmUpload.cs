@@ -1297,6 +1297,8 @@ namespace CalneVik
                                 this.Text = "Upload cancelled";
                                 break;
                             case "Completed":
+                                // A failed main upload keeps its retry panel at the chain's end.
+                                if (panelFailed.Visible) { break; }
                                 lblThirdPartyStatus.Visible = false;
                                 panelUploading.Visible = false;
                                 panelSuccess.Visible = true;
