@@ -63,20 +63,17 @@ namespace CalneVik.Utils
             {
                 try
                 {
-                    WebClient webClient = new WebClient() { Encoding = Encoding.UTF8 };
-                    webClient.QueryString = new NameValueCollection { { "apikey", Settings.Default.apiKey }, { "from", "software" }, { "version", Application.ProductVersion }, { "key", Settings.Default.key } };
-                    string url = Settings.Default.imgHostrUrl + page;
-                    byte[] reply;
-                    if (path != null)
+                    using (WebClient webClient = new WebClient() { Encoding = Encoding.UTF8 })
                     {
-                        webClient.QueryString.Add(values);
-                        reply = webClient.UploadFile(url, path);
+                        webClient.QueryString = new NameValueCollection { { "apikey", Settings.Default.apiKey }, { "from", "software" }, { "version", Application.ProductVersion }, { "key", Settings.Default.key } };
+                        string url = Settings.Default.imgHostrUrl + page;
+                        if (path != null)
+                        {
+                            webClient.QueryString.Add(values);
+                        }
+                        byte[] reply = path != null ? webClient.UploadFile(url, path) : webClient.UploadValues(url, values);
+                        return new Dictionary<bool, string> { { true, Encoding.UTF8.GetString(reply) } };
                     }
-                    else
-                    {
-                        reply = webClient.UploadValues(url, values);
-                    }
-                    return new Dictionary<bool, string> { { true, Encoding.UTF8.GetString(reply) } };
                 }
                 catch (WebException ex) when (ex.Response != null)
                 {
