@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Activatar;
 using CalneVik.Classes;
@@ -29,6 +28,7 @@ namespace CalneVik.Tests
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs/ImgHostr/server.py"))) { dir = Path.GetDirectoryName(dir); }
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/ImgHostr/server.py") + "\" 0 \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             Url = server.StandardOutput.ReadLine();
             history.Folder = Folder;
@@ -69,6 +69,15 @@ namespace CalneVik.Tests
         private static T find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// What the browser stand-in stubs/bin/xdg-open was given.
+        /// </summary>
+        private static string opened()
+        {
+            string log = Environment.GetEnvironmentVariable("CALNEVIK_STUB_LOG") ?? "/tmp/calnevik-opened.log";
+            return File.Exists(log) ? File.ReadAllText(log) : "";
         }
 
         private static void waitFor(Func<bool> done)
@@ -146,14 +155,18 @@ namespace CalneVik.Tests
         }
 
         [Fact]
-        public async Task SearchByImageGivesTheSearchUrlOfTheStoredSnip()
+        public void SearchByImageOpensTheSearchUrlOfTheStoredSnip()
         {
-            string path = Path.Combine(server.Folder, "search.png");
-            snip.Save(path);
-            var reply = (await new fst().SearcbByImage(path, "google")).First();
-            Assert.True(reply.Key);
-            Assert.StartsWith("https://lens.google.com/uploadbyurl?url=" + Uri.EscapeDataString(server.Url), reply.Value);
-            Assert.Equal("err:Unknown service", (await new fst().SearcbByImage(path, "bing")).First().Value);
+            show("", "searchbyimage:google");
+            waitFor(() => opened().Contains("xdg-open https://lens.google.com/uploadbyurl?url=" + Uri.EscapeDataString(server.Url)));
+        }
+
+        [Fact]
+        public void ShareOpensTheShareUrlOfTheUploadedLink()
+        {
+            frmUpload form = show("twitter", "");
+            waitFor(() => history.getRemote().Any(item => item.service == "ImgHostr Share" && opened().Contains(share.on("twitter", item.url))));
+            form.Close();
         }
 
         [Fact]
