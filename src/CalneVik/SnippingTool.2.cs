@@ -264,7 +264,7 @@ namespace CalneVik
         private void SnippingTool_KeyDown(object sender, KeyEventArgs e)
         {
 
-            if (e.KeyCode == Keys.Control)
+            if (e.KeyCode == Keys.ControlKey)
             {
                 handleControlKey = true;
             }

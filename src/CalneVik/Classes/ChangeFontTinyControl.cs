@@ -27,7 +27,7 @@ namespace CalneVik.Classes
         /// The dialog starts at the saved font. The setting is replaced and persisted only on OK,
         /// so Cancel leaves it unchanged.
         /// </summary>
-        private void ChangeFontTinyControl_Click(object sender, EventArgs e)
+        protected virtual void ChangeFontTinyControl_Click(object sender, EventArgs e)
         {
             FontDialog fontDialog = new FontDialog();
             fontDialog.Font = Properties.Settings.Default.font;

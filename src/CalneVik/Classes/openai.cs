@@ -75,7 +75,7 @@ namespace CalneVik.Classes
 
                 try
                 {
-                    var response = await httpClient.PostAsync("https://api.openai.com/v1/chat/completions", content);
+                    var response = await httpClient.PostAsync(CalneVik.Properties.Settings.Default.openAIUrl, content);
                     response.EnsureSuccessStatusCode();
 
                     var responseContent = await response.Content.ReadAsStringAsync();

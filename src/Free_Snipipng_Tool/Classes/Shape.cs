@@ -97,6 +97,8 @@ namespace Free_Snipipng_Tool.Classes
             s.blur = blur;
             s.brush = brush;
             s.Number = Number;
+            s.Fill = Fill;
+            s.isNumber = isNumber;
             for (var i = 0; i < Points.Count; i++) s.Points.Add(new Point(Points[i].X, Points[i].Y));
 
             return s;

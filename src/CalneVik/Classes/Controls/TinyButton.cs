@@ -1,6 +1,15 @@
-using System.Windows.Forms;
+using System;
 
 namespace CalneVik.Controls
 {
-    public class TinyButton : Control { }
+    /// <summary>
+    /// The editor's tiny buttons: the small hover-lit control of ChangeFontTinyControl, with the
+    /// click left to the handler each button is wired to (line width or font).
+    /// </summary>
+    public class TinyButton : CalneVik.Classes.ChangeFontTinyControl
+    {
+        protected override void ChangeFontTinyControl_Click(object sender, EventArgs e)
+        {
+        }
+    }
 }
