@@ -20,6 +20,16 @@ namespace CalneVik
         }
 
         /// <summary>
+        /// A placed clip-art or the clip-art panel removes itself on a click; the keys go back to
+        /// this form (mono leaves them with the removed control).
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            this.Focus();
+        }
+
+        /// <summary>
         /// Each tool first leaves drawing mode, which clears every tool flag, blur and the text
         /// being typed, then sets its own flag and shape.
         /// </summary>

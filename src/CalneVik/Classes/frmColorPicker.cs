@@ -35,6 +35,7 @@ namespace CalneVik.Classes
             Click += (s, e) =>
             {
                 Hide();
+                owner.Focus();
                 SnippingTool.useColor.use(BackColor);
             };
         }

@@ -39,7 +39,7 @@ namespace CalneVik.Classes.Controls
         {
             /* Draw sizing gripper */
 
-            if (VisualStyleRenderer.IsElementDefined(VisualStyleElement.Status.Gripper.Normal))
+            if (VisualStyleRenderer.IsSupported && VisualStyleRenderer.IsElementDefined(VisualStyleElement.Status.Gripper.Normal))
             {
                 VisualStyleRenderer r = new VisualStyleRenderer(VisualStyleElement.Status.Gripper.Normal);
                 // Anchored to the bottom-right corner so it sits over the resize hit area.
