@@ -96,6 +96,7 @@ namespace CalneVik.Classes.Controls
         int sourceHeight;
         float StartAngle;
         bool DragInProgress = false;
+        Point grab;
 
         private System.ComponentModel.IContainer components = null;
         private PictureBox btnok;
@@ -292,10 +293,17 @@ namespace CalneVik.Classes.Controls
                 StartAngle = (float)Math.Atan2(dY, dX);
 
             }
+            grab = e.Location;
         }
 
         private void Clipart_MouseMove(object sender, MouseEventArgs e)
         {
+            // Where the caption hit test does not move the control (mono), a left drag moves it.
+            if (e.Button == MouseButtons.Left)
+            {
+                Location = new Point(Location.X + e.X - grab.X, Location.Y + e.Y - grab.Y);
+                return;
+            }
             if (!DragInProgress)
                 return;
 
