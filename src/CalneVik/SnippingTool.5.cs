@@ -268,7 +268,7 @@ namespace CalneVik
             if (!isMoving)
             {
                 bool handles = !resizeLocked;
-                Cursor = drawingTool ? (penSelected && penCursor != IntPtr.Zero ? new Cursor(penCursor) : highlighterSelected && highlighterCursor != IntPtr.Zero ? new Cursor(highlighterCursor) : Cursors.Cross)
+                Cursor = drawingTool ? Cursors.Cross
                     : handles && (topLeft.Contains(p) || bottomRight.Contains(p)) ? Cursors.SizeNWSE
                     : handles && (topRight.Contains(p) || bottomLeft.Contains(p)) ? Cursors.SizeNESW
                     : handles && (topMiddle.Contains(p) || bottomMiddle.Contains(p)) ? Cursors.SizeNS

@@ -35,6 +35,8 @@ namespace CalneVik
         private void btnSnip_Click(object sender, EventArgs e)
         {
             Hide();
+            // Lets the window leave the screen before the screen is grabbed.
+            Application.DoEvents();
             using (SnippingTool.FromShortcut(SnippingTool.ScreenshotType.DEFINED, license, false, (int)txtWidth.Value, (int)txtHeight.Value, Settings.Default.lastSnipPoint.X, Settings.Default.lastSnipPoint.Y))
             {
 
