@@ -7,7 +7,7 @@ if ! xdpyinfo >/dev/null 2>&1; then
   Xvfb "$DISPLAY" -screen 0 1280x800x24 >/dev/null 2>&1 &
   sleep 1
 fi
-if ! pgrep -x wmdocker >/dev/null; then
+if [ -z "$(xdotool search --name '^Docker$' 2>/dev/null)" ]; then
   wmdocker >/dev/null 2>&1 &
   sleep 1
   W=$(xdotool search --name '^Docker$' | head -1)
