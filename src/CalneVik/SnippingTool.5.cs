@@ -223,7 +223,7 @@ namespace CalneVik
             {
                 draw = true;
                 StartPoint = e.Location;
-                EndPoint = Point.Empty;
+                EndPoint = e.Location;
                 pList.Add(e.Location);
                 hLines.Add(new List<Point> { e.Location });
                 return;
