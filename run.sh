@@ -13,5 +13,6 @@ if [ -z "$(xdotool search --name '^Docker$' 2>/dev/null)" ]; then
   W=$(xdotool search --name '^Docker$' | head -1)
   [ -n "$W" ] && xdotool windowmove "$W" 1240 760 windowmap "$W"
 fi
+mkdir -p "$HOME/Pictures"
 export PATH="$PWD/stubs/bin:$PATH" MONO_IOMAP=all
 exec mono src/CalneVik/bin/Debug/net48/CalneVik.exe "$@"

@@ -280,10 +280,10 @@ namespace CalneVik
                 showInformationPanel = Settings.Default.showInformationPanel;
                 chkSnipInformation.Checked = showInformationPanel;
                 // outputFolder is joined to file names by plain concatenation, so the My Pictures
-                // fallback ends with a backslash. The fallback is persisted.
+                // fallback ends with the directory separator. The fallback is persisted.
                 if (Directory.Exists(outputFolder) == false)
                 {
-                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + @"\";
+                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                 }
                 outputFolder = Settings.Default.outputFolder;

@@ -622,9 +622,9 @@ namespace CalneVik
                 // install is reported, and the startup window opens.
                 if (Settings.Default.outputFolder == "" || Settings.Default.outputFolder == null)
                 {
-                    // The trailing backslash is required because the save path is built by plain
+                    // The trailing directory separator is required because the save path is built by plain
                     // concatenation of folder and file name.
-                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\";
+                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                     Track.Action(new Page
                     {
@@ -641,7 +641,7 @@ namespace CalneVik
                 // count as a new install.
                 if (!Directory.Exists(Settings.Default.outputFolder))
                 {
-                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\";
+                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                 }
                 DateTime lastUpdateDate = Settings.Default.lastUpdateDate;
