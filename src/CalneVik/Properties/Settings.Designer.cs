@@ -1223,5 +1223,41 @@ namespace CalneVik.Properties {
                 this["webrequestUpload"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string flickrToken {
+            get {
+                return ((string)(this["flickrToken"]));
+            }
+            set {
+                this["flickrToken"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string flickrTokenSecret {
+            get {
+                return ((string)(this["flickrTokenSecret"]));
+            }
+            set {
+                this["flickrTokenSecret"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string uploadServicesAddress {
+            get {
+                return ((string)(this["uploadServicesAddress"]));
+            }
+            set {
+                this["uploadServicesAddress"] = value;
+            }
+        }
     }
 }

@@ -45,6 +45,7 @@ namespace CalneVik.Classes.Settings
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     Settings.Default.additionalParamsFile = ofd.FileName;
+                    Settings.Default.Save();
                     txtAdditionalParamsFileAddress.Text = ofd.FileName;
                 }
             }

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using CalneVik.Properties;
+using CalneVik.Stubs;
+using CalneVik.Utils;
+using Google.Apis.Auth.OAuth2;
+using Google.Apis.Auth.OAuth2.Responses;
+using Google.Apis.Util.Store;
+using Xunit;
+
+namespace CalneVik.Tests
+{
+    /// <summary>
+    /// Each uploader of the chain against the local stand-in of its service (stubs/UploadServices.cs; FTP: Debian's pyftpdlib).
+    /// </summary>
+    public class UploadChainTests : IDisposable
+    {
+        private readonly UploadServices services = new UploadServices();
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+        private readonly string snip;
+        private readonly byte[] data = Enumerable.Range(0, 512).Select(i => (byte)(i * 7)).ToArray();
+
+        public UploadChainTests()
+        {
+            snip = Path.Combine(folder, "snip 1.png");
+            File.WriteAllBytes(snip, data);
+            Settings s = Settings.Default;
+            s.uploadServicesAddress = services.Address;
+            s.imgurApplicationID = s.imgBBKey = s.imageShackApi = s.flickrAPIKey = s.s3AccessKey = UploadServices.Key;
+            s.dropboxAccessToken = s.flickrToken = UploadServices.Token;
+            s.flickrAPISecret = s.flickrTokenSecret = s.s3SecretKey = UploadServices.Secret;
+            s.dropboxFolder = "Snips";
+            s.s3Bucket = "snips";
+        }
+
+        public void Dispose()
+        {
+            services.Dispose();
+        }
+
+        private void AssertLink(Dictionary<bool, string> result)
+        {
+            Assert.True(result.First().Key, result.First().Value);
+            using (WebClient client = new WebClient())
+                Assert.Equal(data, client.DownloadData(result.First().Value));
+        }
+
+        [Fact]
+        public async Task ImgurImgBBImageShackDropboxFlickrReturnTheirLinks()
+        {
+            AssertLink(await new imgur().Upload(snip));
+            AssertLink(await new imgbb().Upload(snip));
+            AssertLink(await new imgshack().Upload(snip));
+            AssertLink(await new dropbox().Upload(snip));
+            AssertLink(await new flickr().Upload(snip));
+        }
+
+        [Fact]
+        public async Task GoogleDriveRefreshesItsTokenThenUploads()
+        {
+            Settings.Default.googledriveClientSecret = "{\"installed\": {\"client_id\": \"" + UploadServices.Key + "\", \"client_secret\": \"" + UploadServices.Secret + "\"}}";
+            Settings.Default.googledriveEmail = "user@example.com";
+            await new FileDataStore(GoogleWebAuthorizationBroker.Folder).StoreAsync("user@example.com",
+                new TokenResponse { AccessToken = "expired", RefreshToken = UploadServices.Token, ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow.AddHours(-2) });
+            AssertLink(await new googledrive().Upload(snip));
+        }
+
+        [Fact]
+        public void WebServicePostsTheFileWithTheExtraFields()
+        {
+            string extra = Path.Combine(folder, "params.txt");
+            File.WriteAllText(extra, "album = snips\nkey=value=1\n");
+            Settings.Default.additionalParamsFile = extra;
+            Settings.Default.webrequestAddress = services.Address + "/upload.php";
+            Settings.Default.webrequestPostName = "image";
+            Settings.Default.webrequestFinalUrl = services.Address + "/files/{filename}";
+            AssertLink(new webrequest().Upload(snip));
+            Assert.Equal("snips", services.LastFields["album"]);
+            Assert.Equal("value=1", services.LastFields["key"]);
+        }
+
+        [Fact]
+        public void HttpErrorRepliesComeBackAsTheError()
+        {
+            Settings.Default.imgurApplicationID = "wrong";
+            Assert.Contains("Invalid client_id", new imgur().Upload(snip).Result[false]);
+            Settings.Default.flickrToken = "wrong";
+            Assert.Contains("Invalid auth token", new flickr().Upload(snip).Result[false]);
+            Settings.Default.uploadServicesAddress = "http://127.0.0.1:1";
+            Assert.False(new dropbox().Upload(snip).Result.First().Key);
+        }
+
+        [Fact]
+        public async Task S3CreatesTheBucketThenUploads()
+        {
+            Assert.False((await new s3().Upload(snip)).First().Key);
+            Assert.Equal(2, await new s3().CreateBucket());
+            Assert.Equal(1, await new s3().CreateBucket());
+            AssertLink(await new s3().Upload(snip));
+            Settings.Default.s3AccessKey = "wrong";
+            Assert.Contains("Access Key", (await new s3().Upload(snip))[false]);
+            Assert.Equal(0, await new s3().CreateBucket());
+        }
+
+        [Fact]
+        public void FtpUploadsToTheServerAndBuildsTheLink()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string served = Directory.CreateDirectory(Path.Combine(folder, "ftp")).FullName;
+            using (Process server = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p {port} -u snip -P secret -w -d \"{served}\"") { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                for (int i = 0; i < 50 && !Listening(port); i++)
+                    Thread.Sleep(100);
+                Settings.Default.ftpAddress = $"ftp://127.0.0.1:{port}/";
+                Settings.Default.ftpUsername = "snip";
+                Settings.Default.ftpPassword = "secret";
+                Settings.Default.ftpFinalUrl = new Uri(served).AbsoluteUri + "/{filename}";
+                AssertLink(new ftp().Upload(snip));
+                Settings.Default.ftpPassword = "wrong";
+                Assert.False(new ftp().Upload(snip).First().Key);
+                server.Kill();
+            }
+        }
+
+        private static bool Listening(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        [Fact]
+        public void FlickrSignatureFollowsOAuth1()
+        {
+            // The worked example of an HMAC-SHA1 request signature from Twitter's OAuth 1.0a documentation.
+            Settings.Default.flickrAPIKey = "xvz1evFS4wEEPTGEFPHBog";
+            Settings.Default.flickrAPISecret = "kAcSOqF21Fu85e7zjz7ZN2U4ZRhfV3WpwPAoE3Z7kBw";
+            var fields = flickr.Sign("POST", "https://api.twitter.com/1.1/statuses/update.json", new Dictionary<string, string>
+            {
+                { "include_entities", "true" }, { "status", "Hello Ladies + Gentlemen, a signed OAuth request!" },
+                { "oauth_nonce", "kYjzVBB8Y0ZFabxSWbWovY3uYSQ2pTgmZeNu2VS4cg" }, { "oauth_timestamp", "1318622958" },
+            }, "370773112-GmHxMAgYyLbNEtIKZeRNFsMKPR9EyMZeS9weJAEb", "LswwdoUaIvS8ltyTt5jkRh4J50vUPVVHtR2YPi5kE");
+            Assert.Equal("hCtSmYh+iHYCEqBWrE7C7hYmtUk=", fields["oauth_signature"]);
+        }
+    }
+}
