@@ -40,8 +40,8 @@ namespace CalneVik.Utils
 
         /// <summary>
         /// The request's fields with the OAuth 1.0a ones and their HMAC-SHA1 signature (RFC 5849),
-        /// signed with the API key and secret and the given token ("" before there is one). Fields in args take the place of
-        /// the generated ones.
+        /// signed with the API key and secret and the given token ("" before there is one). Fields in
+        /// args take the place of the generated ones.
         /// </summary>
         internal static SortedDictionary<string, string> Sign(string method, string url, Dictionary<string, string> args, string token, string secret)
         {

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Net.Http;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using CalneVik.Properties;
 
@@ -26,13 +25,13 @@ namespace CalneVik.Utils.Forms
             Text = "Connect Flickr";
             ClientSize = new Size(360, 90);
             Controls.AddRange(new Control[] { btnConnect, txtCode, lblStatus });
-            Load += async (s, e) => await RequestToken();
-            btnConnect.Click += async (s, e) => await AccessToken();
+            Load += (s, e) => RequestToken();
+            btnConnect.Click += (s, e) => AccessToken();
         }
 
-        private async Task RequestToken()
+        private void RequestToken()
         {
-            Dictionary<string, string> reply = await Call("https://www.flickr.com/services/oauth/request_token", "oauth_callback", "oob", "", "");
+            Dictionary<string, string> reply = Call("https://www.flickr.com/services/oauth/request_token", "oauth_callback", "oob", "", "");
             if (reply == null)
                 return;
             requestToken = reply["oauth_token"];
@@ -42,9 +41,9 @@ namespace CalneVik.Utils.Forms
             btnConnect.Enabled = true;
         }
 
-        private async Task AccessToken()
+        private void AccessToken()
         {
-            Dictionary<string, string> reply = await Call("https://www.flickr.com/services/oauth/access_token", "oauth_verifier", txtCode.Text.Trim(), requestToken, requestSecret);
+            Dictionary<string, string> reply = Call("https://www.flickr.com/services/oauth/access_token", "oauth_verifier", txtCode.Text.Trim(), requestToken, requestSecret);
             if (reply == null)
                 return;
             Settings.Default.flickrToken = reply["oauth_token"];
@@ -54,12 +53,13 @@ namespace CalneVik.Utils.Forms
         }
 
         /// <summary>
-        /// One signed OAuth step: its form-encoded reply, or null with the error shown.
+        /// One signed OAuth step: its form-encoded reply, or null with the error shown. It waits for the
+        /// reply (under mono an await begun in Load was never resumed on this window's thread).
         /// </summary>
-        private async Task<Dictionary<string, string>> Call(string url, string name, string value, string token, string secret)
+        private Dictionary<string, string> Call(string url, string name, string value, string token, string secret)
         {
-            Dictionary<bool, string> reply = await UploadHttp.Send(HttpMethod.Get, flickr.Signed(url, new Dictionary<string, string> { { name, value } }, token, secret),
-                null, body => body.Contains("oauth_token=") ? body : null);
+            Dictionary<bool, string> reply = UploadHttp.Send(HttpMethod.Get, flickr.Signed(url, new Dictionary<string, string> { { name, value } }, token, secret),
+                null, body => body.Contains("oauth_token=") ? body : null).Result;
             if (reply.First().Key)
                 return reply.First().Value.Split('&').Select(pair => pair.Split('=')).ToDictionary(pair => pair[0], pair => Uri.UnescapeDataString(pair[1]));
             lblStatus.Text = reply.First().Value;
