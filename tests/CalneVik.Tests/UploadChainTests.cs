@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using CalneVik.Properties;
-using CalneVik.Stubs;
 using CalneVik.Utils;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Auth.OAuth2.Responses;
@@ -18,31 +17,47 @@ using Xunit;
 namespace CalneVik.Tests
 {
     /// <summary>
-    /// Each uploader of the chain against the local stand-in of its service (stubs/UploadServices.cs; FTP: Debian's pyftpdlib).
+    /// Runs the stand-in of the chain's services (stubs/UploadServices/server.py) on a free port of 127.0.0.1.
     /// </summary>
-    public class UploadChainTests : IDisposable
+    public class UploadServicesServer : IDisposable
     {
-        private readonly UploadServices services = new UploadServices();
+        public const string Key = "stub-key", Token = "stub-token", Secret = "stub-secret";
+        public string Url;
+        private readonly Process server;
+
+        public UploadServicesServer()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/UploadServices/server.py"))) { dir = Path.GetDirectoryName(dir); }
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/UploadServices/server.py") + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
+            Url = server.StandardOutput.ReadLine();
+        }
+
+        public void Dispose() { server.Kill(); }
+    }
+
+    /// <summary>
+    /// Each uploader of the chain against the local stand-in of its service (FTP: Debian's pyftpdlib).
+    /// </summary>
+    public class UploadChainTests : IClassFixture<UploadServicesServer>
+    {
+        private readonly string url;
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         private readonly string snip;
         private readonly byte[] data = Enumerable.Range(0, 512).Select(i => (byte)(i * 7)).ToArray();
 
-        public UploadChainTests()
+        public UploadChainTests(UploadServicesServer server)
         {
+            url = server.Url;
             snip = Path.Combine(folder, "snip 1.png");
             File.WriteAllBytes(snip, data);
             Settings s = Settings.Default;
-            s.uploadServicesAddress = services.Address;
-            s.imgurApplicationID = s.imgBBKey = s.imageShackApi = s.flickrAPIKey = s.s3AccessKey = UploadServices.Key;
-            s.dropboxAccessToken = s.flickrToken = UploadServices.Token;
-            s.flickrAPISecret = s.flickrTokenSecret = s.s3SecretKey = UploadServices.Secret;
+            s.uploadServicesAddress = url;
+            s.imgurApplicationID = s.imgBBKey = s.imageShackApi = s.flickrAPIKey = s.s3AccessKey = UploadServicesServer.Key;
+            s.dropboxAccessToken = s.flickrToken = UploadServicesServer.Token;
+            s.flickrAPISecret = s.flickrTokenSecret = s.s3SecretKey = UploadServicesServer.Secret;
             s.dropboxFolder = "Snips";
             s.s3Bucket = "snips";
-        }
-
-        public void Dispose()
-        {
-            services.Dispose();
         }
 
         private void AssertLink(Dictionary<bool, string> result)
@@ -65,10 +80,10 @@ namespace CalneVik.Tests
         [Fact]
         public async Task GoogleDriveRefreshesItsTokenThenUploads()
         {
-            Settings.Default.googledriveClientSecret = "{\"installed\": {\"client_id\": \"" + UploadServices.Key + "\", \"client_secret\": \"" + UploadServices.Secret + "\"}}";
+            Settings.Default.googledriveClientSecret = "{\"installed\": {\"client_id\": \"" + UploadServicesServer.Key + "\", \"client_secret\": \"" + UploadServicesServer.Secret + "\"}}";
             Settings.Default.googledriveEmail = "user@example.com";
             await new FileDataStore(GoogleWebAuthorizationBroker.Folder).StoreAsync("user@example.com",
-                new TokenResponse { AccessToken = "expired", RefreshToken = UploadServices.Token, ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow.AddHours(-2) });
+                new TokenResponse { AccessToken = "expired", RefreshToken = UploadServicesServer.Token, ExpiresInSeconds = 3600, IssuedUtc = DateTime.UtcNow.AddHours(-2) });
             AssertLink(await new googledrive().Upload(snip));
         }
 
@@ -78,12 +93,12 @@ namespace CalneVik.Tests
             string extra = Path.Combine(folder, "params.txt");
             File.WriteAllText(extra, "album = snips\nkey=value=1\n");
             Settings.Default.additionalParamsFile = extra;
-            Settings.Default.webrequestAddress = services.Address + "/upload.php";
+            Settings.Default.webrequestAddress = url + "upload.php";
             Settings.Default.webrequestPostName = "image";
-            Settings.Default.webrequestFinalUrl = services.Address + "/files/{filename}";
+            Settings.Default.webrequestFinalUrl = url + "files/{filename}";
             AssertLink(new webrequest().Upload(snip));
-            Assert.Equal("snips", services.LastFields["album"]);
-            Assert.Equal("value=1", services.LastFields["key"]);
+            using (WebClient client = new WebClient())
+                Assert.Contains("\"album\": \"snips\", \"key\": \"value=1\"", client.DownloadString(url + "last-fields"));
         }
 
         [Fact]
