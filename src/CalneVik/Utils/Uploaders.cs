@@ -177,12 +177,19 @@ namespace CalneVik.Utils
     {
         public Dictionary<bool, string> Upload(string path)
         {
-            string paramsFile = Settings.Default.additionalParamsFile;
-            var fields = (File.Exists(paramsFile) ? File.ReadAllLines(paramsFile) : new string[0])
-                .Where(line => line.Contains("=")).Select(line => line.Split(new[] { '=' }, 2))
-                .Select(pair => new KeyValuePair<string, string>(pair[0].Trim(), pair[1].Trim()));
-            return UploadHttp.Send(HttpMethod.Post, Settings.Default.webrequestAddress, UploadHttp.Form(path, Settings.Default.webrequestPostName, fields),
-                body => Settings.Default.webrequestFinalUrl.Replace("{filename}", Path.GetFileName(path))).Result;
+            try
+            {
+                string paramsFile = Settings.Default.additionalParamsFile;
+                var fields = (File.Exists(paramsFile) ? File.ReadAllLines(paramsFile) : new string[0])
+                    .Where(line => line.Contains("=")).Select(line => line.Split(new[] { '=' }, 2))
+                    .Select(pair => new KeyValuePair<string, string>(pair[0].Trim(), pair[1].Trim()));
+                return UploadHttp.Send(HttpMethod.Post, Settings.Default.webrequestAddress, UploadHttp.Form(path, Settings.Default.webrequestPostName, fields),
+                    body => Settings.Default.webrequestFinalUrl.Replace("{filename}", Path.GetFileName(path))).Result;
+            }
+            catch (Exception e)
+            {
+                return UploadHttp.Result(false, e.Message);
+            }
         }
     }
 }
