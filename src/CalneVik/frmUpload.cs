@@ -280,10 +280,10 @@ namespace CalneVik
                 showInformationPanel = Settings.Default.showInformationPanel;
                 chkSnipInformation.Checked = showInformationPanel;
                 // outputFolder is joined to file names by plain concatenation, so the My Pictures
-                // fallback ends with a backslash. The fallback is persisted.
+                // fallback ends with the directory separator. The fallback is persisted.
                 if (Directory.Exists(outputFolder) == false)
                 {
-                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + @"\";
+                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                 }
                 outputFolder = Settings.Default.outputFolder;
@@ -525,7 +525,7 @@ namespace CalneVik
                 Invoke((MethodInvoker)delegate
                 {
                     finish("Completed", "");
-                    Process.Start(response.First().Value);
+                    Information.Open(response.First().Value);
                     Close();
                 });
             }
@@ -575,7 +575,7 @@ namespace CalneVik
                         progressBar1.Step = 1;
                         progressBar1.Maximum = 100;
                     }
-                    string URI = "https://imagehost.example/save-video.php";
+                    string URI = Settings.Default.imgHostrUrl + "save-video.php";
                     NameValueCollection parameters = new NameValueCollection();
                     FileHelper helper = new FileHelper();
                     parameters.Add("apikey", Settings.Default.apiKey);
@@ -796,7 +796,7 @@ namespace CalneVik
                         history.insertRemote(new itemRemote() { service = "ImgHostr Share", url = shareLink, datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
                         if (share != "qr")
                         {
-                            Process.Start(CalneVik.Classes.share.on(share, shareLink));
+                            Information.Open(CalneVik.Classes.share.on(share, shareLink));
                             // Replaces the 60-second close timer with a 1 ms one. timer_Elapsed
                             // then closes the form because share is non-empty, unless the
                             // information panel setting is on.
@@ -1297,6 +1297,8 @@ namespace CalneVik
                                 this.Text = "Upload cancelled";
                                 break;
                             case "Completed":
+                                // A failed main upload keeps its retry panel at the chain's end.
+                                if (panelFailed.Visible) { break; }
                                 lblThirdPartyStatus.Visible = false;
                                 panelUploading.Visible = false;
                                 panelSuccess.Visible = true;
@@ -1597,7 +1599,7 @@ namespace CalneVik
         {
             try
             {
-                if (IsWebUrl(txtImgHostrLink.Text)) { Process.Start(txtImgHostrLink.Text); Close(); }
+                if (IsWebUrl(txtImgHostrLink.Text)) { Information.Open(txtImgHostrLink.Text); Close(); }
             }
             catch { }
         }
@@ -1724,7 +1726,7 @@ namespace CalneVik
                 return;
             }
             string snipkey = "";
-            snipkey = txtImgHostrLink.Text.Replace("https://imagehost.example/", "");
+            snipkey = txtImgHostrLink.Text.Replace(Settings.Default.imgHostrUrl, "");
             if (snipkey == "")
             {
                 MessageBox.Show("Snip not found.");
@@ -1805,7 +1807,7 @@ namespace CalneVik
         {
             try
             {
-                if (IsWebUrl(txtImgHostrLink.Text)) { Process.Start(txtImgHostrLink.Text); Close(); }
+                if (IsWebUrl(txtImgHostrLink.Text)) { Information.Open(txtImgHostrLink.Text); Close(); }
             }
             catch { }
         }
@@ -1819,7 +1821,7 @@ namespace CalneVik
             try
             {
                 if (ftpLink == "") { return; }
-                Process.Start(ftpLink);
+                Information.Open(ftpLink);
             }
             catch (Exception)
             {
@@ -1834,7 +1836,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(dropboxLink)) { return; }
-                Process.Start(dropboxLink);
+                Information.Open(dropboxLink);
             }
             catch (Exception)
             {
@@ -1849,7 +1851,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(googledriveLink)) { return; }
-                Process.Start(googledriveLink);
+                Information.Open(googledriveLink);
             }
             catch (Exception)
             {
@@ -1864,7 +1866,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(onedriveLink)) { return; }
-                Process.Start(onedriveLink);
+                Information.Open(onedriveLink);
             }
             catch (Exception)
             {
@@ -1879,7 +1881,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(s3Link)) { return; }
-                Process.Start(s3Link);
+                Information.Open(s3Link);
             }
             catch (Exception)
             {
@@ -1894,7 +1896,7 @@ namespace CalneVik
             try
             {
                 if (webrequestLink == "") { return; }
-                Process.Start(webrequestLink);
+                Information.Open(webrequestLink);
             }
             catch (Exception)
             {
@@ -1909,7 +1911,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(fstLink)) { return; }
-                Process.Start(fstLink);
+                Information.Open(fstLink);
             }
             catch (Exception)
             {
@@ -1937,7 +1939,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imggurLink)) { return; }
-                Process.Start(imggurLink);
+                Information.Open(imggurLink);
             }
             catch (Exception)
             {
@@ -1972,7 +1974,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(flickrLink)) { return; }
-                Process.Start(flickrLink);
+                Information.Open(flickrLink);
             }
             catch (Exception)
             {
@@ -2008,7 +2010,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imageShackLink)) { return; }
-                Process.Start(imageShackLink);
+                Information.Open(imageShackLink);
             }
             catch (Exception)
             {
@@ -2032,7 +2034,7 @@ namespace CalneVik
             try
             {
                 if (!IsWebUrl(imgBBLink)) { return; }
-                Process.Start(imgBBLink);
+                Information.Open(imgBBLink);
             }
             catch (Exception)
             {
