@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Activatar;
+using CalneVik.Classes;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -151,6 +156,28 @@ namespace CalneVik.Tests
         {
             try { using (new TcpClient("127.0.0.1", port)) return true; }
             catch (SocketException) { return false; }
+        }
+
+        [Fact]
+        public void ChainRunsS3AfterImgHostrWithTheRefusedLicenceAndSkipsTheGatedStages()
+        {
+            history.Folder = folder;
+            Settings.Default.imgHostrUrl = "http://127.0.0.1:1/";
+            Settings.Default.outputFolder = folder + "/";
+            Settings.Default.s3Upload = Settings.Default.imgurUpload = true;
+            Settings.Default.s3Bucket = "chain";
+            new s3().CreateBucket().Wait();
+            var product = new Get();
+            frmUpload form = new frmUpload(new Bitmap(40, 30), "", new ProductLicenseManager(product.RSAPublicKey()).LoadLicense(product.ID().ToString() + product.Title()), "");
+            form.Show();
+            for (DateTime end = DateTime.Now.AddSeconds(30); !history.getRemote().Any(item => item.service == "S3") && DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
+            string link = history.getRemote().Single(item => item.service == "S3").url;
+            Assert.StartsWith(url + "chain/", link);
+            ((ToolStripMenuItem)typeof(frmUpload).GetField("copyS3LinkToolStripMenuItem1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            Assert.Equal(link, Clipboard.GetText());
+            Assert.DoesNotContain(history.getRemote(), item => item.service == "Imgur");
+            form.Close();
         }
 
         [Fact]
