@@ -46,6 +46,12 @@ namespace Activatar
         {
             return new ProductLicense();
         }
+
+        /// <summary>Stands in for the licence server's activation: every key is refused.</summary>
+        public ProductLicense ActivateLicense(string product, string key)
+        {
+            return new ProductLicense();
+        }
     }
 
     public interface IMachineIdentifier

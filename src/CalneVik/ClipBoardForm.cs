@@ -187,7 +187,7 @@ namespace CalneVik
                     {
                         try
                         {
-                            System.Windows.Forms.Clipboard.SetImage(snip);
+                            System.Windows.Forms.Clipboard.SetImage(new Bitmap(snip));
                             // After copying, snip is disposed, so callers must not use snip when
                             // isCopying was true.
                             snip.Dispose();

@@ -681,7 +681,7 @@ namespace CalneVik
         /// lower-cased extension. For example, "{HH}{mm}_{random}" with ".PNG" at 14:05 gives
         /// "1405_" plus 20 random characters plus ".png".
         /// </summary>
-        public string uniqueName(string extension)
+        public static string uniqueName(string extension, string filenameFormat)
         {
             // DateTime.Now is read again for each token, so if the clock ticks over between reads
             // the parts can come from different seconds.
@@ -699,7 +699,7 @@ namespace CalneVik
         /// <summary>
         /// Builds a string of the given length from uppercase A–Z and the digits 0–9.
         /// </summary>
-        private string randomString(int length)
+        private static string randomString(int length)
         {
             const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             // A new Random is seeded from the clock, so two calls very close together can return

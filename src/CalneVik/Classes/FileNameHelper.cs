@@ -1,10 +1,31 @@
+using System.IO;
 using Activatar;
 
 namespace CalneVik.Classes
 {
     public static class FileNameHelper
     {
-        public static string uniqueName(string extension, ProductLicense license, string format) { return null; }
-        public static string getNextFileName(string path) { return path; }
+        /// <summary>
+        /// The file name from the format's tokens plus the lower-cased extension (SnippingTool.uniqueName).
+        /// </summary>
+        public static string uniqueName(string extension, ProductLicense license, string format)
+        {
+            return SnippingTool.uniqueName(extension, format);
+        }
+
+        /// <summary>
+        /// The path itself, or the first of "name (1).ext", "name (2).ext", ... that does not exist yet.
+        /// Backslashes become the platform's separator, so a folder ending in "\" joins here too.
+        /// </summary>
+        public static string getNextFileName(string path)
+        {
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
+            string extension = Path.GetExtension(path), stem = path.Substring(0, path.Length - extension.Length);
+            for (int i = 1; File.Exists(path); i++)
+            {
+                path = stem + " (" + i + ")" + extension;
+            }
+            return path;
+        }
     }
 }

@@ -58,8 +58,12 @@ namespace CalneVik.Classes
             }
 
             using (Graphics graph = Graphics.FromImage(baseImageOutput))
+            using (Bitmap faded = new Bitmap(watermarkOutput.Width, watermarkOutput.Height))
             {
-                using (TextureBrush texture = new TextureBrush(watermarkOutput, new Rectangle(0, 0, watermark.Width, watermark.Height), imageAttributes))
+                // The opacity is drawn into a copy first: libgdiplus ignores the attributes of a TextureBrush.
+                using (Graphics fade = Graphics.FromImage(faded))
+                    fade.DrawImage(watermarkOutput, new Rectangle(0, 0, faded.Width, faded.Height), 0, 0, faded.Width, faded.Height, GraphicsUnit.Pixel, imageAttributes);
+                using (TextureBrush texture = new TextureBrush(faded, new Rectangle(0, 0, watermark.Width, watermark.Height)))
                 {
                     SolidBrush shadowBrush = new SolidBrush(Color.Black);
                     Point point = GetXYPos(baseImageOutput, watermarkOutput);
