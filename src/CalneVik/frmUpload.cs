@@ -280,10 +280,10 @@ namespace CalneVik
                 showInformationPanel = Settings.Default.showInformationPanel;
                 chkSnipInformation.Checked = showInformationPanel;
                 // outputFolder is joined to file names by plain concatenation, so the My Pictures
-                // fallback ends with a backslash. The fallback is persisted.
+                // fallback ends with the directory separator. The fallback is persisted.
                 if (Directory.Exists(outputFolder) == false)
                 {
-                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + @"\";
+                    Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                 }
                 outputFolder = Settings.Default.outputFolder;
@@ -575,7 +575,7 @@ namespace CalneVik
                         progressBar1.Step = 1;
                         progressBar1.Maximum = 100;
                     }
-                    string URI = "https://imagehost.example/save-video.php";
+                    string URI = Settings.Default.imgHostrUrl + "save-video.php";
                     NameValueCollection parameters = new NameValueCollection();
                     FileHelper helper = new FileHelper();
                     parameters.Add("apikey", Settings.Default.apiKey);
@@ -1297,6 +1297,8 @@ namespace CalneVik
                                 this.Text = "Upload cancelled";
                                 break;
                             case "Completed":
+                                // A failed main upload keeps its retry panel at the chain's end.
+                                if (panelFailed.Visible) { break; }
                                 lblThirdPartyStatus.Visible = false;
                                 panelUploading.Visible = false;
                                 panelSuccess.Visible = true;
@@ -1724,7 +1726,7 @@ namespace CalneVik
                 return;
             }
             string snipkey = "";
-            snipkey = txtImgHostrLink.Text.Replace("https://imagehost.example/", "");
+            snipkey = txtImgHostrLink.Text.Replace(Settings.Default.imgHostrUrl, "");
             if (snipkey == "")
             {
                 MessageBox.Show("Snip not found.");
