@@ -47,7 +47,7 @@ namespace CalneVik.Tests
             var undo = new UndoRedo();
             undo.AddShape(new Shape { shape = ShapesTypes.ShapeTypes.Rectangle, Fill = true, brush = Brushes.Blue, X = 10, Y = 10, Width = 20, Height = 20 });
             foreach (var f in new (string, object)[] { ("license", refused), ("untouched", capture), ("rcSelect", new Rectangle(10, 10, 40, 30)), ("undoactions", undo),
-                ("textEntry", new TextEntry(editor, SystemFonts.DefaultFont)), ("saveAs", saveAs), ("outputFolder", folder + "\\"), ("filenameFormat", "snip"), ("openFileLocation", true) })
+                ("textEntry", new TextEntry(editor, SystemFonts.DefaultFont)), ("saveAs", saveAs), ("outputFolder", folder + Path.DirectorySeparatorChar), ("filenameFormat", "snip"), ("openFileLocation", true) })
                 typeof(SnippingTool).GetField(f.Item1, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(editor, f.Item2);
             return editor;
         }

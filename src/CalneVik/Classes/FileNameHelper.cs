@@ -15,11 +15,9 @@ namespace CalneVik.Classes
 
         /// <summary>
         /// The path itself, or the first of "name (1).ext", "name (2).ext", ... that does not exist yet.
-        /// Backslashes become the platform's separator, so a folder ending in "\" joins here too.
         /// </summary>
         public static string getNextFileName(string path)
         {
-            path = path.Replace('\\', Path.DirectorySeparatorChar);
             string extension = Path.GetExtension(path), stem = path.Substring(0, path.Length - extension.Length);
             for (int i = 1; File.Exists(path); i++)
             {
