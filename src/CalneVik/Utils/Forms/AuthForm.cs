@@ -36,7 +36,7 @@ namespace CalneVik.Utils.Forms
                 return;
             requestToken = reply["oauth_token"];
             requestSecret = reply["oauth_token_secret"];
-            Process.Start(UploadHttp.Url("https://www.flickr.com/services/oauth/authorize") + "?perms=write&oauth_token=" + Uri.EscapeDataString(requestToken));
+            Information.Open(UploadHttp.Url("https://www.flickr.com/services/oauth/authorize") + "?perms=write&oauth_token=" + Uri.EscapeDataString(requestToken));
             lblStatus.Text = "Allow access in the browser, then enter the code that Flickr shows:";
             btnConnect.Enabled = true;
         }
