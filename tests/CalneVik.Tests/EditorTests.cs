@@ -38,23 +38,8 @@ namespace CalneVik.Tests
         }
 
         /// <summary>Opens the editor through the tray's entry point, selects (20,20)-(320,220) and runs act in its loop.</summary>
-        static void Snip(Action<SnippingTool, Bitmap> act)
-        {
-            Exception failure = null;
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                SnippingTool f = Application.OpenForms.OfType<SnippingTool>().SingleOrDefault();
-                if (f?.Visible != true)
-                    return;
-                Application.Idle -= idle;
-                try { Drag(f, 20, 20, 320, 220); act(f, Get<Bitmap>(null, "untouched")); } catch (Exception ex) { failure = ex; }
-                f.Close();
-            };
-            Application.Idle += idle;
-            using (SnippingTool.Snip(SnippingTool.ScreenshotType.DEFINED, license, false, false)) { }
-            if (failure != null) throw failure;
-        }
+        static void Snip(Action<SnippingTool, Bitmap> act) =>
+            SnipTests.Snip(() => SnippingTool.Snip(SnippingTool.ScreenshotType.DEFINED, license, false, false), f => { Drag(f, 20, 20, 320, 220); act(f, Get<Bitmap>(null, "untouched")); });
 
         static int Inked(Image image, Rectangle r)
         {

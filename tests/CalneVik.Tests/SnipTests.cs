@@ -34,7 +34,7 @@ namespace CalneVik.Tests
         }
 
         /// <summary>Opens the snip window through an entry point and runs act inside its modal loop.</summary>
-        static void Snip(Func<SnippingTool> open, Action<SnippingTool> act)
+        internal static void Snip(Func<SnippingTool> open, Action<SnippingTool> act)
         {
             Exception failure = null;
             EventHandler idle = null;

@@ -17,5 +17,17 @@ namespace CalneVik.Properties
                 }
             };
         }
+
+        /// <summary>
+        /// Mono does not lock Save of a synchronized settings object: saves from two threads at once
+        /// (the snip window saves on a background thread) leave a truncated user.config.
+        /// </summary>
+        public override void Save()
+        {
+            lock (this)
+            {
+                base.Save();
+            }
+        }
     }
 }
