@@ -228,7 +228,7 @@ namespace CalneVik
             SpeakerVolume = Properties.Settings.Default.recorderSpeakerVolume;
             // Device counts are read after the saved indexes are loaded, so each stored index is
             // checked against the devices present at this launch.
-            int audioDeviceCount = Recorder.GetSystemAudioDevices(AudioDeviceSource.OutputDevices).Count;
+            int audioDeviceCount = Recorder.GetSystemAudioDevices(AudioDeviceSource.InputDevices).Count;
             int speakerDeviceCount = Recorder.GetSystemAudioDevices(AudioDeviceSource.OutputDevices).Count;
             int videoCaptureDeviceCount = Recorder.GetSystemVideoCaptureDevices().Count;
             // The stored index is compared against the current device count. An index equal to the
