@@ -40,6 +40,7 @@ namespace ScrollCapture
             this.license = license;
             Text = "Capture Scrolling Window";
             Size = new Size(420, 140);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterScreen;
             Button btnChoose = new Button { Text = "Choose Window", Dock = DockStyle.Bottom };
             btnChoose.Click += (s, e) => choose();
@@ -116,9 +117,11 @@ namespace ScrollCapture
 
         /// <summary>
         /// How step b continues step a. Rows that stay in place at the top (a header) and at the
-        /// bottom (LastVertical: a status bar, a frame) are left out; Vertical is the smallest move
-        /// up by which every other row of b matches a row of a. Empty when b does not continue a:
-        /// nothing moved or no overlap.
+        /// bottom (LastVertical: a status bar, a frame) are left out of the moving part; Vertical
+        /// is the smallest move up by which b's rows, counted up from the bottom of the moving
+        /// part, match a's rows that much lower over at least half of it (the top of the overlap
+        /// may differ: a line drawn in part, a caret). Empty when b does not continue a: nothing
+        /// moved or no overlap.
         /// </summary>
         internal static StitchAdjustments FindAdjustments(List<PixelsRow> a, List<PixelsRow> b)
         {
@@ -127,12 +130,13 @@ namespace ScrollCapture
                 top++;
             while (bottom < h - top && a[h - 1 - bottom] == b[h - 1 - bottom])
                 bottom++;
-            for (int d = 1; top + d < h - bottom; d++)
+            int moving = h - top - bottom;
+            for (int d = 1; d <= moving / 2; d++)
             {
-                int y = top;
-                while (y < h - bottom - d && b[y] == a[y + d])
-                    y++;
-                if (y == h - bottom - d)
+                int y = h - bottom - d;
+                while (y > top && b[y - 1] == a[y - 1 + d])
+                    y--;
+                if (h - bottom - d - y >= moving / 2)
                     return new StitchAdjustments { Vertical = d, LastVertical = bottom };
             }
             return new StitchAdjustments();

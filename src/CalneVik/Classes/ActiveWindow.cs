@@ -38,6 +38,7 @@ namespace CalneVik.Classes
             {
                 Text = "Capture Active Window";
                 Size = new System.Drawing.Size(420, 320);
+                FormBorderStyle = FormBorderStyle.FixedToolWindow;
                 StartPosition = FormStartPosition.CenterScreen;
                 Button btnOK = new Button { Text = "OK", Dock = DockStyle.Bottom };
                 btnOK.Click += (s, e) => choose();

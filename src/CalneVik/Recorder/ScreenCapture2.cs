@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace Screen_Recorder.Classes
 {
@@ -17,17 +18,19 @@ namespace Screen_Recorder.Classes
         internal static extern bool SetForegroundWindow(IntPtr hWnd);
 
         /// <summary>
-        /// Brings the window to the front, lets it repaint, and copies its rectangle from the screen.
+        /// Brings the window to the front, lets it repaint, and copies the part of its rectangle
+        /// that lies on the screen.
         /// </summary>
         public static Bitmap CaptureWindow(IntPtr handle)
         {
             SetForegroundWindow(handle);
             Thread.Sleep(200);
             GetWindowRect(handle, out RECT r);
-            Bitmap image = new Bitmap(r.Right - r.Left, r.Bottom - r.Top);
+            Rectangle area = Rectangle.Intersect(Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom), SystemInformation.VirtualScreen);
+            Bitmap image = new Bitmap(area.Width, area.Height);
             using (Graphics g = Graphics.FromImage(image))
             {
-                g.CopyFromScreen(r.Left, r.Top, 0, 0, image.Size);
+                g.CopyFromScreen(area.Location, Point.Empty, area.Size);
             }
             return image;
         }

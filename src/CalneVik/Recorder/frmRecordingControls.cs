@@ -105,6 +105,7 @@ namespace Screen_Recorder.Classes
                 recorder.Pause();
             paused = !paused;
             btnPause.Text = paused ? "Resume" : "Pause";
+            ClientSize = toolStrip.PreferredSize;
         }
 
         private void stop()
