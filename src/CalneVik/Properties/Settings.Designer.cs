@@ -446,6 +446,18 @@ namespace CalneVik.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://imagehost.example/")]
+        public string imgHostrUrl {
+            get {
+                return ((string)(this["imgHostrUrl"]));
+            }
+            set {
+                this["imgHostrUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string imgurApplicationID {
             get {
@@ -597,6 +609,30 @@ namespace CalneVik.Properties {
             }
             set {
                 this["machineHash"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string openAISecret {
+            get {
+                return ((string)(this["openAISecret"]));
+            }
+            set {
+                this["openAISecret"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.openai.com/v1/chat/completions")]
+        public string openAIUrl {
+            get {
+                return ((string)(this["openAIUrl"]));
+            }
+            set {
+                this["openAIUrl"] = value;
             }
         }
         
@@ -1221,6 +1257,42 @@ namespace CalneVik.Properties {
             }
             set {
                 this["webrequestUpload"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string flickrToken {
+            get {
+                return ((string)(this["flickrToken"]));
+            }
+            set {
+                this["flickrToken"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string flickrTokenSecret {
+            get {
+                return ((string)(this["flickrTokenSecret"]));
+            }
+            set {
+                this["flickrTokenSecret"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string uploadServicesAddress {
+            get {
+                return ((string)(this["uploadServicesAddress"]));
+            }
+            set {
+                this["uploadServicesAddress"] = value;
             }
         }
     }
