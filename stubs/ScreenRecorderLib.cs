@@ -79,10 +79,10 @@ namespace ScreenRecorderLib
             return new List<string>();
         }
 
-        /// <summary>Starts recording the area into an H.264 MP4 file at path ('\' read as '/').</summary>
+        /// <summary>Starts recording the area into an H.264 MP4 file at path.</summary>
         public void Record(string path)
         {
-            this.path = path.Replace('\\', '/');
+            this.path = path;
             Resume();
         }
 
