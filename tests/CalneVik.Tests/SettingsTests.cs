@@ -12,8 +12,15 @@ using Settings = CalneVik.Properties.Settings;
 
 namespace CalneVik.Tests
 {
-    public class SettingsTests
+    public class SettingsTests : System.IDisposable
     {
+        /// <summary>Later tests start from the default settings again.</summary>
+        public void Dispose()
+        {
+            Settings.Default.Reset();
+            Information.ToolStrip1Hide = "";
+        }
+
         private static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         private static frmSettings Open(int tab, int subTab)
@@ -84,11 +91,22 @@ namespace CalneVik.Tests
             using (frmSettings f = Open(4, 0))
                 Assert.Equal("Bottom right", Row<ComboBox>(f, "Position").SelectedItem);
 
-            // The Upload page: a toggle saves, and closing the window answers Cancel.
+            // Every service toggle of the Upload page saves both ways, and closing the window answers Cancel.
+            string[] toggles = { "chkDropboxUpload dropboxUpload", "chkGoogleDriveUpload googledriveUpload", "chkS3Upload s3Upload", "ftpChkUploadeToFTP ftpUpload",
+                "chkUploadWebRequest webrequestUpload", "chkImgurUpload imgurUpload", "chkFlickrUpload flickrUpload", "chkImageShackUpload imageShackUpload", "chkImgBBUpload imgBBUpload" };
             frmSettings u = new frmSettings(new ProductLicense(), 5, 1);
-            u.Shown += (s, e) => { Get<CheckBox>(u.page, "chkDropboxUpload").Checked = true; u.Close(); };
+            u.Shown += (s, e) =>
+            {
+                foreach (string[] t in toggles.Select(t => t.Split(' ')))
+                {
+                    Get<CheckBox>(u.page, t[0]).Checked = true;
+                    Assert.True((bool)Settings.Default[t[1]], t[1]);
+                    Get<CheckBox>(u.page, t[0]).Checked = false;
+                    Assert.False((bool)Settings.Default[t[1]], t[1]);
+                }
+                u.Close();
+            };
             Assert.Equal(DialogResult.Cancel, u.ShowDialog());
-            Assert.True(Settings.Default.dropboxUpload);
         }
 
         [Fact]
@@ -136,7 +154,10 @@ namespace CalneVik.Tests
                     new Bitmap(40, 30).Save(Path.Combine(dir, name));
                     grid.Rows.Add(grid.Rows.Count, name, Path.Combine(dir, name), "Ready");
                 }
-                // What Start runs behind the licence gate, with the folder the dialog would give.
+                // What Start runs behind the licence gate, with the folder the dialog would give. The
+                // worker reports its end through the thread pool: mono's WinForms context posts to the
+                // thread that first made one, which is not this test's thread.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
                 BackgroundWorker worker = Get<BackgroundWorker>(page, "b");
                 worker.DoWork += (DoWorkEventHandler)System.Delegate.CreateDelegate(typeof(DoWorkEventHandler), page, "B_DoWork");
                 page.GetType().GetField("target_folder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, done);

@@ -147,6 +147,7 @@ namespace CalneVik.Classes.Settings
             this.gridWatermarkImages.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.gridWatermarkImages.AllowUserToAddRows = false;
             this.gridWatermarkImages.BackgroundColor = System.Drawing.Color.AliceBlue;
             this.gridWatermarkImages.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.gridWatermarkImages.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
