@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -246,8 +247,36 @@ namespace CalneVik.Classes
             picture.prevWidth += lostPixels;
             picture.prevHeight += lostPixels;
         }
+        /// <summary>
+        /// A sheet of white paper with a torn edge and the image centred on it at 84% of each
+        /// dimension. Each point of the edge, one every 8 px, lies 2 px to 60% of the margin inside
+        /// the preview, so at 400 x 300 the image starts at (32, 24) and the paper always covers
+        /// the last 40% of the margin; the same size tears the same way.
+        /// </summary>
         private static void computePreviewTornPaper(Picture picture, System.Drawing.Image buffer)
         {
+            picture.preview = new Bitmap(picture.prevWidth, picture.prevHeight, PixelFormat.Format32bppArgb);
+            Graphics graph = Graphics.FromImage(picture.preview);
+            graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            graph.SmoothingMode = SmoothingMode.AntiAlias;
+            graph.Clear(Color.Transparent);
+
+            float dx = (1 - TORN_PICTURE_SIZE_PERCENT) * picture.prevWidth / 2;
+            float dy = (1 - TORN_PICTURE_SIZE_PERCENT) * picture.prevHeight / 2;
+            float w = picture.prevWidth - 1, h = picture.prevHeight - 1;
+            Random tear = new Random(picture.prevWidth * picture.prevHeight);
+            Func<float, float> depth = margin => 2 + (float)tear.NextDouble() * (0.6f * margin - 2);
+            List<PointF> edge = new List<PointF>();
+            for (float x = 0; x < w; x += 8) edge.Add(new PointF(x, depth(dy)));
+            for (float y = 0; y < h; y += 8) edge.Add(new PointF(w - depth(dx), y));
+            for (float x = w; x > 0; x -= 8) edge.Add(new PointF(x, h - depth(dy)));
+            for (float y = h; y > 0; y -= 8) edge.Add(new PointF(depth(dx), y));
+            graph.FillPolygon(Brushes.White, edge.ToArray());
+            graph.DrawPolygon(Pens.DarkGray, edge.ToArray());
+
+            graph.DrawImage(buffer, new RectangleF(dx, dy, picture.prevWidth - 2 * dx, picture.prevHeight - 2 * dy),
+                picture.clipBounds, GraphicsUnit.Pixel);
+            graph.Dispose();
         }
 
         /// <summary>
