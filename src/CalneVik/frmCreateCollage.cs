@@ -30,7 +30,7 @@ namespace CalneVik
             Panel view = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
             view.Controls.Add(canvas);
             Controls.Add(view);
-            view.BringToFront();
+            bar.SendToBack();
             for (int id = 0; id < 4; id++)
                 cmbBorder.Items.Add(Border.fromId(id).sDescription);
             cmbBorder.SelectedIndex = 0;
@@ -77,6 +77,7 @@ namespace CalneVik
                 txtLegend.Text = picture.legend;
             }
             selected = picture;
+            redraw();
         }
 
         private void change(Action<Picture> action)

@@ -26,7 +26,7 @@ namespace CalneVik
             PictureBox picFrame = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, WaitOnLoad = true };
             Controls.Add(picFrame);
             Controls.Add(lstFrames);
-            picFrame.BringToFront();
+            bar.SendToBack();
             lstFrames.SelectedIndexChanged += (s, e) => picFrame.ImageLocation = lstFrames.SelectedIndex < 0 ? null : frames[lstFrames.SelectedIndex];
             button("Up", (s, e) => move(-1));
             button("Down", (s, e) => move(1));

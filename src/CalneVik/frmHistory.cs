@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using CalneVik.Utils;
@@ -35,7 +34,7 @@ namespace CalneVik
             ListView view = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false };
             foreach (string column in columns)
                 view.Columns.Add(column, column == "Time" ? 140 : 300);
-            view.ItemActivate += (s, e) => Process.Start((string)view.SelectedItems[0].Tag);
+            view.ItemActivate += (s, e) => Information.Open((string)view.SelectedItems[0].Tag);
             return view;
         }
     }

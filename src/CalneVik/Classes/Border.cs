@@ -267,10 +267,10 @@ namespace CalneVik.Classes
             Random tear = new Random(picture.prevWidth * picture.prevHeight);
             Func<float, float> depth = margin => 2 + (float)tear.NextDouble() * (0.6f * margin - 2);
             List<PointF> edge = new List<PointF>();
-            for (float x = 0; x < w; x += 8) edge.Add(new PointF(x, depth(dy)));
-            for (float y = 0; y < h; y += 8) edge.Add(new PointF(w - depth(dx), y));
-            for (float x = w; x > 0; x -= 8) edge.Add(new PointF(x, h - depth(dy)));
-            for (float y = h; y > 0; y -= 8) edge.Add(new PointF(depth(dx), y));
+            for (float x = 8; x < w; x += 8) edge.Add(new PointF(x, depth(dy)));
+            for (float y = 8; y < h; y += 8) edge.Add(new PointF(w - depth(dx), y));
+            for (float x = w - 8; x > 0; x -= 8) edge.Add(new PointF(x, h - depth(dy)));
+            for (float y = h - 8; y > 0; y -= 8) edge.Add(new PointF(depth(dx), y));
             graph.FillPolygon(Brushes.White, edge.ToArray());
             graph.DrawPolygon(Pens.DarkGray, edge.ToArray());
 
