@@ -19,10 +19,10 @@ namespace CalneVik
         private const int MARGIN = 10;
         internal readonly List<Picture> pictures = new List<Picture>();
         internal readonly ComboBox cmbBorder = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 130 };
-        internal readonly TextBox txtLegend = new TextBox { Width = 130 };
+        private readonly TextBox txtLegend = new TextBox { Width = 130 };
         private readonly PictureBox canvas = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize };
         internal readonly Button btnSave, btnUpload;
-        internal Picture selected;
+        private Picture selected;
         private Point grip;
 
         public frmCreateCollage(ProductLicense license) : base(license, "Photo Collage")

@@ -74,7 +74,7 @@ namespace CalneVik
 
         /// <summary>
         /// Writes the frames, each shown for the chosen delay, into a new GIF in the output folder.
-        /// Frames of another size are scaled into the first frame's size, keeping their ratio.
+        /// Frames of another size are scaled into the first frame's size, keeping their ratio, on white.
         /// </summary>
         internal string makeGif()
         {

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CalneVik.Classes;
 using CalneVik.Properties;
@@ -154,11 +155,21 @@ namespace CalneVik.Tests
             history.insertRemote(new itemRemote() { service = "ImgHostr", url = "http://127.0.0.1/b", datetime = "2024-01-02 10:00:01" });
             using (frmHistory form = new frmHistory())
             {
+                form.Show();
                 Assert.Equal(new[] { "2024-01-02 10:00:00 b.png /x/b.png", "2024-01-01 10:00:00 a.gif /x/a.gif" },
                     form.lstLocal.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
                 Assert.Equal("/x/b.png", form.lstLocal.Items[0].Tag);
                 Assert.Equal("ImgHostr", form.lstRemote.Items[0].SubItems[1].Text);
                 Assert.Equal("http://127.0.0.1/b", form.lstRemote.Items[0].Tag);
+
+                // opening goes to the desktop opener (stubs/bin/xdg-open on PATH, as CI sets it)
+                string log = history.Folder + "opened.log";
+                System.Environment.SetEnvironmentVariable("CALNEVIK_STUB_LOG", log);
+                form.lstLocal.Items[0].Selected = true;
+                typeof(ListView).GetMethod("OnItemActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.lstLocal, new object[] { System.EventArgs.Empty });
+                for (int i = 0; i < 100 && !File.Exists(log); i++)
+                    System.Threading.Thread.Sleep(50);
+                Assert.Contains("/x/b.png", File.ReadAllText(log));
             }
         }
     }
