@@ -61,6 +61,12 @@ namespace CalneVik.Tests
 
         private frmUpload show(string share, string job)
         {
+            // Mono posts every await continuation of a form to one control made on the first thread that made a
+            // control; xunit runs each test on some pool thread, so move that control to this one, the form's,
+            // as in the program where both are its one UI thread.
+            Control here = new Control();
+            here.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, here);
             frmUpload form = new frmUpload(snip, share, license, job);
             form.Show();
             return form;
