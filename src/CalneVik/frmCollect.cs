@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Activatar;
 using CalneVik.Classes;
-using CalneVik.Properties;
 
 namespace CalneVik
 {
@@ -62,14 +61,6 @@ namespace CalneVik
             b.Click += click;
             bar.Controls.Add(b);
             return b;
-        }
-
-        /// <summary>
-        /// A new file name in the output folder, made like the editor's Save makes it.
-        /// </summary>
-        internal string outputPath(string extension)
-        {
-            return FileNameHelper.getNextFileName(Settings.Default.outputFolder + FileNameHelper.uniqueName(extension, license, Settings.Default.filenameFormat));
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -115,7 +115,7 @@ namespace CalneVik
 
         internal string save()
         {
-            string path = outputPath(".png");
+            string path = FileNameHelper.nextOutputPath(".png", license);
             using (Bitmap collage = render())
                 collage.Save(path, ImageFormat.Png);
             return path;

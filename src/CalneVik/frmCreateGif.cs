@@ -78,7 +78,7 @@ namespace CalneVik
         /// </summary>
         internal string makeGif()
         {
-            string path = outputPath(".gif");
+            string path = FileNameHelper.nextOutputPath(".gif", license);
             using (Image<Rgba32> gif = Image.Load<Rgba32>(frames[0]))
             {
                 foreach (string frame in frames.Skip(1))

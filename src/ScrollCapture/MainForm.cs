@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Activatar;
 using CalneVik.Classes;
-using CalneVik.Properties;
 using Screen_Recorder.Classes;
 using ScrollCapture.Models;
 
@@ -55,7 +54,7 @@ namespace ScrollCapture
                 if (captureWindow.ShowDialog() != DialogResult.OK)
                     return;
                 List<CapturedBitmap> captures = Capture(captureWindow.CaptureWindows.Handle);
-                string filePath = FileNameHelper.getNextFileName(Settings.Default.outputFolder + FileNameHelper.uniqueName(".png", license, Settings.Default.filenameFormat));
+                string filePath = FileNameHelper.nextOutputPath(".png", license);
                 using (Bitmap image = Stitch(captures))
                 {
                     image.Save(filePath, ImageFormat.Png);

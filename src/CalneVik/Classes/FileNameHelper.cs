@@ -25,5 +25,13 @@ namespace CalneVik.Classes
             }
             return path;
         }
+
+        /// <summary>
+        /// A new file in the output folder, named by the filename format as the editor's Save names it.
+        /// </summary>
+        public static string nextOutputPath(string extension, ProductLicense license)
+        {
+            return getNextFileName(CalneVik.Properties.Settings.Default.outputFolder + uniqueName(extension, license, CalneVik.Properties.Settings.Default.filenameFormat));
+        }
     }
 }

@@ -79,7 +79,7 @@ namespace Screen_Recorder.Classes
         /// </summary>
         private void start()
         {
-            recording = FileNameHelper.getNextFileName(Settings.Default.outputFolder + FileNameHelper.uniqueName(".mp4", license, Settings.Default.filenameFormat));
+            recording = FileNameHelper.nextOutputPath(".mp4", license);
             recorder = Recorder.CreateRecorder(new RecorderOptions
             {
                 DisplayOptions = new DisplayOptions(area.Left, area.Top, area.Right, area.Bottom),
