@@ -24,21 +24,11 @@ namespace CalneVik.Tests
     /// <summary>
     /// Runs the stand-in of the chain's services (stubs/UploadServices/server.py) on a free port of 127.0.0.1.
     /// </summary>
-    public class UploadServicesServer : IDisposable
+    public class UploadServicesServer : StandInServer
     {
         public const string Key = "stub-key", Token = "stub-token", Secret = "stub-secret";
-        public string Url;
-        private readonly Process server;
 
-        public UploadServicesServer()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/UploadServices/server.py"))) { dir = Path.GetDirectoryName(dir); }
-            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/UploadServices/server.py") + "\" 0") { UseShellExecute = false, RedirectStandardOutput = true });
-            Url = server.StandardOutput.ReadLine();
-        }
-
-        public void Dispose() { server.Kill(); }
+        public UploadServicesServer() : base("stubs/UploadServices/server.py", "") { }
     }
 
     /// <summary>

@@ -16,25 +16,40 @@ using Xunit;
 namespace CalneVik.Tests
 {
     /// <summary>
-    /// Runs the ImgHostr stand-in (stubs/ImgHostr/server.py) on a free port of 127.0.0.1.
+    /// Runs a stand-in server of stubs/ (a python3 script given port 0) on a free port of 127.0.0.1;
+    /// Url is the address it prints.
     /// </summary>
-    public class ImgHostrServer : IDisposable
+    public abstract class StandInServer : IDisposable
     {
-        public string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         public string Url;
-        private Process server;
+        protected readonly string Repo = AppDomain.CurrentDomain.BaseDirectory;
+        private readonly Process server;
 
-        public ImgHostrServer()
+        protected StandInServer(string script, string args)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/ImgHostr/server.py"))) { dir = Path.GetDirectoryName(dir); }
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
-            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs/ImgHostr/server.py") + "\" 0 \"" + Folder + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            while (!File.Exists(Path.Combine(Repo, script))) { Repo = Path.GetDirectoryName(Repo); }
+            server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Repo, script) + "\" 0 " + args) { UseShellExecute = false, RedirectStandardOutput = true });
             Url = server.StandardOutput.ReadLine();
-            history.Folder = Folder;
         }
 
         public void Dispose() { server.Kill(); }
+    }
+
+    /// <summary>
+    /// The ImgHostr stand-in (stubs/ImgHostr/server.py), storing into its own folder.
+    /// </summary>
+    public class ImgHostrServer : StandInServer
+    {
+        public string Folder;
+
+        public ImgHostrServer() : this(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName) { }
+
+        private ImgHostrServer(string folder) : base("stubs/ImgHostr/server.py", "\"" + folder + "\"")
+        {
+            Folder = folder;
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Repo, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            history.Folder = Folder;
+        }
     }
 
     public class UploadTests : IClassFixture<ImgHostrServer>
