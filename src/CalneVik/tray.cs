@@ -105,14 +105,15 @@ namespace CalneVik
         #region Form Visibility
         /// <summary>
         /// Creates the window handle on the first request to show the form, then keeps it hidden.
-        /// HandleCreated still fires, so startup arguments get processed and Invoke works, without
-        /// the tray form ever appearing.
+        /// HandleCreated and the load step still run, so startup arguments get processed, Invoke works
+        /// and timers tick, without the tray form ever appearing.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
             if (!this.IsHandleCreated & value == true)
             {
                 this.CreateHandle();
+                this.OnCreateControl();
                 value = false;
             }
             base.SetVisibleCore(value);
@@ -533,7 +534,7 @@ namespace CalneVik
         }
 
         /// <summary>
-        /// The global hotkey is released before exiting. A failure to release it does not block the
+        /// The global hotkey and the tray icon are released before exiting. A failure to release the hotkey does not block the
         /// exit.
         /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -545,6 +546,8 @@ namespace CalneVik
             catch
             {
             }
+            trayIcon.Visible = false;
+            trayIcon.Dispose();
             Environment.Exit(Environment.ExitCode);
         }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
 using Activatar;
@@ -23,6 +24,30 @@ namespace CalneVik.Tests
                 Assert.Equal(Keys.Snapshot, HotkeyManager.Current.Hotkeys["Hotkey1"].Item1);
                 Assert.NotEqual("", Settings.Default.outputFolder);
             }
+        }
+
+        [Fact]
+        public void FlashMessageClosesItselfWhileTheTrayRuns()
+        {
+            bool closed = false;
+            var thread = new Thread(() =>
+            {
+                using (var t = new tray())
+                {
+                    t.HandleCreated += (s, e) => t.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        var msg = new CalneVik.Classes.frmFlashMessage("Snip image copied to clipboard.");
+                        msg.FormClosed += (s2, e2) => { closed = true; Application.ExitThread(); };
+                        msg.Show();
+                    }));
+                    using (new System.Threading.Timer(_ => t.BeginInvoke((MethodInvoker)Application.ExitThread), null, 10000, Timeout.Infinite))
+                        Application.Run(t);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            Assert.True(closed);
         }
 
         [Fact]
