@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Activatar;
 using CalneVik.Classes;
 using CalneVik.Classes.Settings;
+using NHotkey.WindowsForms;
 using Xunit;
 using Settings = CalneVik.Properties.Settings;
 
@@ -62,6 +63,24 @@ namespace CalneVik.Tests
                 Assert.Equal(expected, shown);
                 Assert.True(f.page.Visible);
             }
+        }
+
+        [Fact]
+        public void HotkeyChosenOnThePageIsRegisteredAgainAfterARestart()
+        {
+            using (frmSettings f = Open(0, 0))
+            {
+                ComboBox modifier = Row<ComboBox>(f, "Hotkey modifier"), key = Row<ComboBox>(f, "Hotkey key");
+                Assert.DoesNotContain(System.Windows.Input.ModifierKeys.Windows, modifier.Items.Cast<object>());
+                key.SelectedItem = Keys.F5;
+                Assert.Equal(Keys.Snapshot, key.SelectedItem);
+                modifier.SelectedItem = System.Windows.Input.ModifierKeys.Shift;
+                key.SelectedItem = Keys.F5;
+            }
+            HotkeyManager.Current.Remove("Hotkey1");
+            Settings.Default.Reload();
+            using (new tray())
+                Assert.Equal(Keys.Shift | Keys.F5, HotkeyManager.Current.Hotkeys["Hotkey1"].Item1);
         }
 
         [Fact]

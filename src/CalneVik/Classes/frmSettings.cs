@@ -85,12 +85,17 @@ namespace CalneVik.Classes
             // The hotkey goes to the tray through ProcessNewStatus; the tray registers it and
             // saves hotkey_print. keyCombo1 / keyCombo2 are what KeyMap turns back on the next start.
             CheckBox global = Check("globalHotkey");
-            ComboBox modifier = List(Enum.GetValues(typeof(System.Windows.Input.ModifierKeys)).Cast<object>());
+            // The tray registers and restores a key with Alt, Control or Shift, or Print Screen alone.
+            ComboBox modifier = List(new[] { System.Windows.Input.ModifierKeys.None, System.Windows.Input.ModifierKeys.Alt,
+                System.Windows.Input.ModifierKeys.Control, System.Windows.Input.ModifierKeys.Shift }.Cast<object>());
             ComboBox key = List(new[] { (int)Keys.Snapshot }.Concat(Enumerable.Range((int)Keys.A, 26)).Concat(Enumerable.Range((int)Keys.F1, 12)).Select(k => (object)(Keys)k));
             modifier.SelectedItem = (System.Windows.Input.ModifierKeys)s.keyCombo1;
-            key.SelectedItem = s.keyCombo2 == 0 ? Keys.Snapshot : (Keys)s.keyCombo2;
+            key.SelectedItem = s.keyCombo1 == 0 || s.keyCombo2 == 0 ? Keys.Snapshot : (Keys)s.keyCombo2;
+            key.Enabled = s.keyCombo1 != 0;
             EventHandler hotkey = (o, e) =>
             {
+                key.Enabled = modifier.SelectedIndex > 0;
+                if (!key.Enabled && !Keys.Snapshot.Equals(key.SelectedItem)) { key.SelectedItem = Keys.Snapshot; return; }
                 s.keyCombo1 = (int)modifier.SelectedItem;
                 s.keyCombo2 = (int)key.SelectedItem;
                 s.Save();
