@@ -8,9 +8,6 @@ int ShutdownBlockReasonCreate(void *hWnd, const uint16_t *reason) { return 1; }
 
 int ShutdownBlockReasonDestroy(void *hWnd) { return 1; }
 
-/* There is no Windows input queue here: the synthesized mouse event goes nowhere. */
-void mouse_event(uint32_t flags, int32_t dx, int32_t dy, uint32_t data, uintptr_t extra) { }
-
 /* Loads nothing: returns a non-zero handle when the file (UTF-16 name, '\' read as '/') exists, else 0. */
 void *LoadImage(void *hinst, const uint16_t *name, uint32_t type, int cx, int cy, uint32_t fuLoad)
 {
@@ -106,4 +103,12 @@ intptr_t SendMessage(void *hWnd, uint32_t msg, uintptr_t wParam, intptr_t lParam
     }
     XSync(display(), False);
     return 0;
+}
+
+/* Only the left button: MOUSEEVENTF_LEFTDOWN (2) / LEFTUP (4) press or release X button 1 at the pointer. */
+void mouse_event(uint32_t flags, int32_t dx, int32_t dy, uint32_t data, uintptr_t extra)
+{
+    if (flags & 2) XTestFakeButtonEvent(display(), 1, True, 0);
+    if (flags & 4) XTestFakeButtonEvent(display(), 1, False, 0);
+    XFlush(display());
 }
