@@ -462,18 +462,20 @@ namespace CalneVik
 
         /// <summary>
         /// Runs on a worker thread, so toolbar layout and visibility changes are sent to the UI
-        /// thread.
+        /// thread. The bars are shown before they are placed, so they are placed with their laid-out sizes.
         /// </summary>
         private void showMenu()
         {
                 this.Invoke(
                     (Action)delegate
                     {
+                        toolStrip1.Visible = true;
+                        toolStrip2.Visible = true;
+                        toolStrip1.PerformLayout();
+                        toolStrip2.PerformLayout();
                         RecalculatePanelsLocations(
                             this,
                             rcSelect, toolStrip1, toolStrip2);
-                        toolStrip1.Visible = true;
-                        toolStrip2.Visible = true;
                         MoveTinyButtons();
                     });
         }

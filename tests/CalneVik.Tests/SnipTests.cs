@@ -70,8 +70,13 @@ namespace CalneVik.Tests
         [Fact]
         public void SnipFullSelectsTheWholeScreen()
         {
-            Snip(() => SnippingTool.SnipFull(SnippingTool.ScreenshotType.DEFINED, license, false, false),
-                f => Assert.Equal(new Rectangle(Point.Empty, SystemInformation.VirtualScreen.Size), Get<Rectangle>(f, "rcSelect")));
+            Snip(() => SnippingTool.SnipFull(SnippingTool.ScreenshotType.DEFINED, license, false, false), f =>
+            {
+                Assert.Equal(new Rectangle(Point.Empty, SystemInformation.VirtualScreen.Size), Get<Rectangle>(f, "rcSelect"));
+                // Both toolbars, laid out, lie on the screen.
+                Assert.True(f.ClientRectangle.Contains(Get<ToolStrip>(f, "toolStrip1").Bounds));
+                Assert.True(f.ClientRectangle.Contains(Get<ToolStrip>(f, "toolStrip2").Bounds));
+            });
         }
 
         [Fact]
