@@ -83,6 +83,24 @@ namespace CalneVik.Tests
         }
 
         [Fact]
+        public async Task GoogleDriveWithNoStoredTokenOpensTheConsentPage()
+        {
+            string log = OutputTests.StubLog();
+            Settings.Default.googledriveClientSecret = "{\"installed\": {\"client_id\": \"" + UploadServicesServer.Key + "\", \"client_secret\": \"" + UploadServicesServer.Secret + "\"}}";
+            Settings.Default.googledriveEmail = "new@example.com";
+            Task<Dictionary<bool, string>> upload = new googledrive().Upload(snip);
+            OutputTests.WaitFor(() => File.ReadAllText(log) != "");
+            string consent = File.ReadAllText(log).Trim();
+            Assert.StartsWith("xdg-open " + url.TrimEnd('/') + "/o/oauth2/v2/auth?", consent);
+            Assert.Contains("client_id=" + UploadServicesServer.Key, consent);
+            // The user declines: the browser is sent back to the program's own receiver.
+            string back = Uri.UnescapeDataString(System.Text.RegularExpressions.Regex.Match(consent, "redirect_uri=([^&]+)").Groups[1].Value);
+            using (WebClient client = new WebClient())
+                client.DownloadString(back + "?error=access_denied");
+            Assert.False((await upload).First().Key);
+        }
+
+        [Fact]
         public void WebServicePostsTheFileWithTheExtraFields()
         {
             string extra = Path.Combine(folder, "params.txt");

@@ -29,6 +29,18 @@ namespace CalneVik.Utils
             public Initializer() : base(UploadHttp.Url(GoogleAuthConsts.OidcAuthorizationUrl), UploadHttp.Url(GoogleAuthConsts.OidcTokenUrl), UploadHttp.Url(GoogleAuthConsts.RevokeTokenUrl)) { }
         }
 
+        /// <summary>
+        /// Google's local consent receiver, opening the consent page as the program's other links are opened.
+        /// </summary>
+        private class Receiver : LocalServerCodeReceiver
+        {
+            protected override bool OpenBrowser(string url)
+            {
+                Information.Open(url);
+                return true;
+            }
+        }
+
         public async Task<Dictionary<bool, string>> Upload(string path)
         {
             string token;
@@ -37,7 +49,7 @@ namespace CalneVik.Utils
                 UserCredential credential = await GoogleWebAuthorizationBroker.AuthorizeAsync(new Initializer
                 {
                     ClientSecrets = GoogleClientSecrets.FromStream(new MemoryStream(Encoding.UTF8.GetBytes(Settings.Default.googledriveClientSecret))).Secrets,
-                }, new[] { "https://www.googleapis.com/auth/drive.file" }, Settings.Default.googledriveEmail, CancellationToken.None);
+                }, new[] { "https://www.googleapis.com/auth/drive.file" }, Settings.Default.googledriveEmail, CancellationToken.None, null, new Receiver());
                 token = await credential.GetAccessTokenForRequestAsync();
             }
             catch (Exception e)
