@@ -68,6 +68,7 @@ namespace CalneVik.Tests
         [Fact]
         public void HotkeyChosenOnThePageIsRegisteredAgainAfterARestart()
         {
+            using (new tray())
             using (frmSettings f = Open(0, 0))
             {
                 ComboBox modifier = Row<ComboBox>(f, "Hotkey modifier"), key = Row<ComboBox>(f, "Hotkey key");
