@@ -462,7 +462,8 @@ namespace CalneVik
 
         /// <summary>
         /// Runs on a worker thread, so toolbar layout and visibility changes are sent to the UI
-        /// thread. The bars are shown before they are placed, so they are placed with their laid-out sizes.
+        /// thread. The bars are shown before they are placed, so they are placed with their laid-out sizes;
+        /// the placing ends by moving the tiny buttons.
         /// </summary>
         private void showMenu()
         {
@@ -476,7 +477,6 @@ namespace CalneVik
                         RecalculatePanelsLocations(
                             this,
                             rcSelect, toolStrip1, toolStrip2);
-                        MoveTinyButtons();
                     });
         }
 

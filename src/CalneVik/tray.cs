@@ -534,8 +534,8 @@ namespace CalneVik
         }
 
         /// <summary>
-        /// The global hotkey and the tray icon are released before exiting. A failure to release the hotkey does not block the
-        /// exit.
+        /// The global hotkey and the tray icon are released before exiting. A failure to release the
+        /// hotkey does not block the exit.
         /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -91,7 +91,7 @@ namespace CalneVik.Classes
             ComboBox key = List(new[] { (int)Keys.Snapshot }.Concat(Enumerable.Range((int)Keys.A, 26)).Concat(Enumerable.Range((int)Keys.F1, 12)).Select(k => (object)(Keys)k));
             modifier.SelectedItem = (System.Windows.Input.ModifierKeys)s.keyCombo1;
             key.SelectedItem = s.keyCombo1 == 0 || s.keyCombo2 == 0 ? Keys.Snapshot : (Keys)s.keyCombo2;
-            key.Enabled = s.keyCombo1 != 0;
+            key.Enabled = modifier.SelectedIndex > 0;
             EventHandler hotkey = (o, e) =>
             {
                 key.Enabled = modifier.SelectedIndex > 0;
