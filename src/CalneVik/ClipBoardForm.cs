@@ -53,16 +53,17 @@ namespace CalneVik
                         }
                         else if (shape.shape == ShapesTypes.ShapeTypes.Circle)
                         {
+                            // Width and Height hold the opposite corner here, not a size, so the
+                            // ellipse is normalised with min/max like the rectangle below, for a
+                            // drag up or left.
+                            Rectangle ellipse = new Rectangle(Math.Min(shape.X, shape.Width), Math.Min(shape.Y, shape.Height), Math.Abs(shape.X - shape.Width), Math.Abs(shape.Y - shape.Height));
                             if (shape.Fill)
                             {
-                                // Width and Height hold the opposite corner here, not a size, so
-                                // the ellipse size is end minus start. A drag up or left gives a
-                                // negative size.
-                                g.FillEllipse(shape.brush, shape.X, shape.Y, shape.Width - shape.X, shape.Height - shape.Y);
+                                g.FillEllipse(shape.brush, ellipse);
                             }
                             else
                             {
-                                g.DrawEllipse(shape.pen, shape.X, shape.Y, shape.Width - shape.X, shape.Height - shape.Y);
+                                g.DrawEllipse(shape.pen, ellipse);
                             }
                         }
                         else if (shape.shape == ShapesTypes.ShapeTypes.Number)
@@ -73,8 +74,8 @@ namespace CalneVik
 
                             int numberFontSize = 12;
                             // Number must parse as an integer. Otherwise the exception reaches the
-                            // outer catch, and nothing after this point runs, including the Shown
-                            // subscription.
+                            // outer catch, and nothing after this point runs: the form closes as
+                            // Cancel.
                             if (Convert.ToInt32(shape.Number) > 99)
                             {
                                 numberFontSize = 9;
@@ -84,7 +85,10 @@ namespace CalneVik
                             // as an end corner.
                             g.FillEllipse(shape.brush, shape.X, shape.Y, shape.Width, shape.Height);
 
-                            g.DrawString(shape.Number, new Font(Font.FontFamily, numberFontSize, FontStyle.Regular), new SolidBrush(Color.White), new Rectangle(shape.X, shape.Y, shape.Width, shape.Height), stringFormat);
+                            using (Font numberFont = new Font(Font.FontFamily, numberFontSize, FontStyle.Regular))
+                            using (SolidBrush white = new SolidBrush(Color.White))
+                                g.DrawString(shape.Number, numberFont, white, new Rectangle(shape.X, shape.Y, shape.Width, shape.Height), stringFormat);
+                            stringFormat.Dispose();
                         }
                         else if (shape.shape == ShapesTypes.ShapeTypes.Arrow)
                         {
@@ -197,14 +201,16 @@ namespace CalneVik
                         }
                     }
 
-                // Subscribed last, so the form only closes itself when every step above completed
-                // without an exception escaping.
+                // Subscribed last, so the form only closes itself as OK when every step above
+                // completed without an exception escaping.
                 Shown += MyForm_CloseOnStart;
             }
             catch (Exception ex)
             {
 
                 Console.WriteLine(ex.ToString());
+                // Closing without a result reports Cancel, so the caller keeps its earlier snip.
+                Shown += (s, e) => Close();
             }
 
         }

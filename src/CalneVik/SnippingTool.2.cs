@@ -918,6 +918,7 @@ namespace CalneVik
                             image.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             break;
                     }
+                    image.Dispose();
 
 
                     // The path is quoted so folders with spaces survive; /select makes Explorer

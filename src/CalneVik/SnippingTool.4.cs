@@ -51,11 +51,11 @@ namespace CalneVik
             {
                 // When frm is set and this runs off its UI thread, the call is marshalled onto
                 // that thread and blocks until the handlers finish. With frm null, handlers run on
-                // the caller's thread.
+                // the caller's thread; with no handler the colour goes nowhere.
                 if (frm != null && frm.InvokeRequired)
                     frm.Invoke(new useColorDelegate(ThreadSafe), color);
                 else
-                    onNewMessage.Invoke(color);
+                    onNewMessage?.Invoke(color);
             }
         }
 

@@ -144,6 +144,7 @@ namespace CalneVik
                 {
                     snip = frm.snip; // get edited image
                 }
+                frm.Dispose();
 
                 Bitmap bmp1 = (Bitmap)snip;
 
@@ -159,8 +160,8 @@ namespace CalneVik
                 filePath = outputFolder + fileName;
                 filePath = FileNameHelper.getNextFileName(filePath);
 
-                // Any extension not listed, ".pdf" included, falls through to JPEG. This
-                // quick-save path has no PDF export.
+                // Any extension not listed falls through to JPEG. PDF, like Save As, needs an
+                // activated or trial licence.
                 switch (saveAs)
                 {
                     case ".bmp":
@@ -177,6 +178,16 @@ namespace CalneVik
                         break;
                     case ".png":
                         bmp1.Save(filePath, ImageFormat.Png);
+                        break;
+                    case ".pdf":
+                        if (license.Status != LicenseStatus.Activated && license.Status != LicenseStatus.Trial)
+                        {
+                            frmMessage frm1 = new frmMessage("Pro Feature!\nActivate your app to use this feature.\nMore info in Settings->About");
+                            frm1.ShowDialog();
+                            Information.Open("https://capture-app.example/post/save-snip-screenshots-as-pdf");
+                            return false;
+                        }
+                        new ExportImage().AsPDF(bmp1, filePath);
                         break;
                     default:
                         bmp1.Save(filePath, ImageFormat.Jpeg);
@@ -231,6 +242,7 @@ namespace CalneVik
             {
                 snip = frm.snip;
             }
+            frm.Dispose();
 
             Bitmap bmp1 = (Bitmap)snip;
 
@@ -294,9 +306,9 @@ namespace CalneVik
                 CalneVik.Properties.Settings.Default.saveAsFolder = saveAsFolder;
                 CalneVik.Properties.Settings.Default.Save();
 
-                // The extension is matched exactly and is case-sensitive. A name such as "a.PNG"
-                // or "a.jpeg" falls to the default and is written as JPEG.
-                switch (extension)
+                // The extension is matched in lower case, so "a.PNG" is written as PNG. Any other
+                // extension, "a.jpeg" included, falls to the default and is written as JPEG.
+                switch (extension.ToLower())
                 {
                     case ".bmp":
                         bmp1.Save(filePath, ImageFormat.Bmp);
@@ -536,9 +548,8 @@ namespace CalneVik
                         if ((license.Status == LicenseStatus.Activated || license.Status == LicenseStatus.Trial) && CalneVik.Properties.Settings.Default.watermark)
                         {
 
-                            // Any failure here, such as a bad watermark file or the print verb
-                            // failing, is swallowed and nothing is printed. The window still
-                            // closes afterwards.
+                            // A failure here, such as a bad watermark file or the print verb
+                            // failing, is shown to the user. The window still closes afterwards.
                             try
                             {
                                 string originalFilename = Path.GetTempPath() + Guid.NewGuid().ToString() + ".png";
@@ -548,7 +559,7 @@ namespace CalneVik
                                 snip.Save(originalFilename);
                                 string watermarkFilename = CalneVik.Properties.Settings.Default.watermark_image;
 
-                                // If either file is missing, nothing is printed in this branch.
+                                // If either file is missing, the snip is printed without a watermark.
                                 if (File.Exists(originalFilename) && File.Exists(watermarkFilename))
                                 {
                                     WatermarkOptions options = new WatermarkOptions();
@@ -564,24 +575,25 @@ namespace CalneVik
                                     // snip is replaced by the watermarked image, so the watermark
                                     // stays on it after printing.
                                     snip = image;
-
-                                    String tempFilename1 = Path.GetTempPath() + Guid.NewGuid().ToString() + ".png";
-                                    snip.Save(tempFilename1, ImageFormat.Png);
-
-                                    // Printing uses the shell "Print" verb on the temp PNG, so it
-                                    // relies on whatever program Windows has registered to print
-                                    // PNG files.
-                                    Process p = new Process();
-                                    p.StartInfo = new ProcessStartInfo()
-                                    {
-                                        FileName = tempFilename1,
-                                        Verb = "Print"
-                                    };
-                                    Information.Open(p.StartInfo);
                                 }
+
+                                String tempFilename1 = Path.GetTempPath() + Guid.NewGuid().ToString() + ".png";
+                                snip.Save(tempFilename1, ImageFormat.Png);
+
+                                // Printing uses the shell "Print" verb on the temp PNG, so it
+                                // relies on whatever program Windows has registered to print
+                                // PNG files.
+                                Process p = new Process();
+                                p.StartInfo = new ProcessStartInfo()
+                                {
+                                    FileName = tempFilename1,
+                                    Verb = "Print"
+                                };
+                                Information.Open(p.StartInfo);
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                MessageBox.Show(this, ex.Message, "Print");
                             }
                         }
                         else

@@ -499,16 +499,16 @@ namespace CalneVik
                     else if (ls.shape == ShapesTypes.ShapeTypes.Circle)
                     {
                         // Fill is checked against the current tool setting, not a per-shape flag,
-                        // so toggling fill redraws every stored ellipse.
+                        // so toggling fill redraws every stored ellipse. Width and Height are the end
+                        // point here, so the ellipse is normalised with min/max for a drag up or left.
+                        Rectangle ellipse = new Rectangle(Math.Min(ls.X, ls.Width), Math.Min(ls.Y, ls.Height), Math.Abs(ls.X - ls.Width), Math.Abs(ls.Y - ls.Height));
                         if (!fillCircle)
                         {
-                            // Width and Height are the end point here, so the size is end minus
-                            // start.
-                            e.Graphics.DrawEllipse(ls.pen, ls.X, ls.Y, ls.Width - ls.X, ls.Height - ls.Y);
+                            e.Graphics.DrawEllipse(ls.pen, ellipse);
                         }
                         else
                         {
-                            e.Graphics.FillEllipse(ls.brush, ls.X, ls.Y, ls.Width - ls.X, ls.Height - ls.Y);
+                            e.Graphics.FillEllipse(ls.brush, ellipse);
                         }
                     }
                     else if (ls.shape == ShapesTypes.ShapeTypes.Number)
@@ -608,7 +608,9 @@ namespace CalneVik
                             penh.EndCap = LineCap.Square;
                             foreach (List<Point> ls in hLines)
                             {
-                                e.Graphics.DrawCurve(penh, ls.ToArray());
+                                // A stroke that has just started holds one point, which DrawCurve rejects.
+                                if (ls.Count > 1)
+                                    e.Graphics.DrawCurve(penh, ls.ToArray());
                             }                                
                         }
                     }
@@ -632,13 +634,14 @@ namespace CalneVik
                         cLines.Add(new Tuple<Point, Point>(StartPoint, EndPoint));
                         foreach (Tuple<Point, Point> l in cLines)
                         {
+                            Rectangle ellipse = new Rectangle(Math.Min(l.Item1.X, l.Item2.X), Math.Min(l.Item1.Y, l.Item2.Y), Math.Abs(l.Item2.X - l.Item1.X), Math.Abs(l.Item2.Y - l.Item1.Y));
                             if (!fillCircle)
                             {
-                                e.Graphics.DrawEllipse(new Pen(new SolidBrush(penColor), lineSize), l.Item1.X, l.Item1.Y, l.Item2.X - l.Item1.X, l.Item2.Y - l.Item1.Y);
+                                e.Graphics.DrawEllipse(new Pen(new SolidBrush(penColor), lineSize), ellipse);
                             }
                             else
                             {
-                                e.Graphics.FillEllipse(new SolidBrush(penColor), l.Item1.X, l.Item1.Y, l.Item2.X - l.Item1.X, l.Item2.Y - l.Item1.Y);
+                                e.Graphics.FillEllipse(new SolidBrush(penColor), ellipse);
                             }
                         }
                     }

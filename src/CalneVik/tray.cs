@@ -647,6 +647,7 @@ namespace CalneVik
                     Settings.Default.outputFolder = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + Path.DirectorySeparatorChar;
                     Settings.Default.Save();
                 }
+                outputFolder = Settings.Default.outputFolder;
                 DateTime lastUpdateDate = Settings.Default.lastUpdateDate;
                 // Days counts whole days only, so a check needs at least 3 full days. At 2 days 23
                 // hours, Days is 2 and nothing runs.
@@ -1308,6 +1309,7 @@ namespace CalneVik
                                 image.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 break;
                         }
+                        image.Dispose();
                         // The path is quoted so that Explorer selects files whose paths contain
                         // spaces.
                         string argument = @"/select, " + "\"" + filePath + "\"";

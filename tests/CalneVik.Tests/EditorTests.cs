@@ -75,6 +75,9 @@ namespace CalneVik.Tests
                 Key(f, Keys.Enter);
                 Type(f, "yo");
                 Key(f, Keys.Back);
+                // The character that comes with a Control shortcut is not typed.
+                Call(f, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+                Type(f, "v");
                 Assert.Equal(new[] { "Hi", "y" }, Last(f).Text);
                 var shapes = Get<UndoRedo>(f, "undoactions").lstShape;
                 Assert.Equal(5, shapes.Count);
@@ -111,6 +114,8 @@ namespace CalneVik.Tests
                 Call(cp, "OnClick", EventArgs.Empty);
                 Assert.Equal(Color.FromArgb(10, 200, 30).ToArgb(), Get<Color>(f, "penColor").ToArgb());
                 Assert.Equal(Color.FromArgb(10, 200, 30).ToArgb(), Settings.Default.penColor.ToArgb());
+                // A pick that no editor waits for goes nowhere.
+                Call(cp, "OnClick", EventArgs.Empty);
 
                 // Rotate Selection turns a copy of the selection half round: the red corner goes bottom right.
                 Call(f, "rotateSelectionToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -120,6 +125,16 @@ namespace CalneVik.Tests
                 Bitmap turned = (Bitmap)Last(f).Image;
                 Assert.Equal((ShapeTypes.Clipart, 300, 200), (Last(f).shape, turned.Width, turned.Height));
                 Assert.Equal(Color.Red.ToArgb(), turned.GetPixel(290, 190).ToArgb());
+
+                // Hovering shows the menu button too; a right drag from the right edge to the bottom edge turns a quarter round the centre.
+                Call(f, "rotateSelectionToolStripMenuItem_Click", null, EventArgs.Empty);
+                clip = f.Controls.OfType<Clipart>().Single();
+                Call(clip, "OnMouseHover", EventArgs.Empty);
+                Assert.All(clip.Controls.OfType<PictureBox>(), b => Assert.True(b.Visible));
+                foreach (var (on, x, y) in new[] { ("OnMouseDown", clip.Width - 1, clip.Height / 2), ("OnMouseMove", clip.Width / 2, clip.Height - 1), ("OnMouseUp", clip.Width / 2, clip.Height - 1) })
+                    Call(clip, on, new MouseEventArgs(MouseButtons.Right, 1, x, y, 0));
+                Assert.InRange((float)typeof(Clipart).GetField("TotalAngle", Any).GetValue(clip), 89f, 91f);
+                Call(clip, "btncancel_Click", null, EventArgs.Empty);
 
                 // Library clip-art is a Pro feature: the refusing licence gets the message and nothing is placed.
                 string message = null;

@@ -77,6 +77,13 @@ namespace CalneVik.Tests
             Run(Editor(folder, ".png"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
             Run(Editor(folder, ".png"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
             Run(Editor(folder, ".jpeg"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
+            // PDF is a Pro feature here as in Save As: the refusing licence gets the message and no file.
+            string message = null;
+            EventHandler close = (s, e) => Application.OpenForms.OfType<frmMessage>().ToList().ForEach(m => { message = m.lblMessage.Text; m.Close(); });
+            Application.Idle += close;
+            Run(Editor(folder, ".pdf"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
+            Application.Idle -= close;
+            Assert.Contains("Pro Feature", message);
             Assert.Equal(new[] { "snip (1).png", "snip.jpeg", "snip.png" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
             AssertSnip(Image.FromFile(Path.Combine(folder, "snip (1).png")));
             Assert.Equal(ImageFormat.Jpeg, Image.FromFile(Path.Combine(folder, "snip.jpeg")).RawFormat);
@@ -93,6 +100,16 @@ namespace CalneVik.Tests
             Assert.True(Clipboard.ContainsImage());
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is frmFlashMessage);
             Assert.Equal(count + 1, Properties.Settings.Default.snipCopyCount);
+        }
+
+        [Fact]
+        public void AnEmptySelectionClosesTheCopyFormAsCancel()
+        {
+            var copy = new frmCopy(new System.Collections.Generic.List<Shape>(), new Bitmap(100, 80), null, Rectangle.Empty, false, refused, false);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            using (new System.Threading.Timer(_ => copy.BeginInvoke((MethodInvoker)copy.Close), null, 5000, Timeout.Infinite))
+                Assert.Equal(DialogResult.Cancel, copy.ShowDialog());
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 4000);
         }
 
         [Fact]

@@ -14,6 +14,9 @@ namespace CalneVik.Tests
         [Fact]
         public void StartCreatesTrayMenuAndRegistersPrintScreen()
         {
+            // A saved folder that no longer exists falls back to Pictures, and the tray saves there too.
+            Settings.Default.outputFolder = "/no/such/folder/";
+            Settings.Default.Save();
             using (var t = new tray())
             {
                 var menu = (ContextMenuStrip)typeof(tray).GetField("contextMenuStrip1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t);
@@ -22,7 +25,8 @@ namespace CalneVik.Tests
                 Assert.Contains("Settings", texts);
                 Assert.Contains("Exit", texts);
                 Assert.Equal(Keys.Snapshot, HotkeyManager.Current.Hotkeys["Hotkey1"].Item1);
-                Assert.NotEqual("", Settings.Default.outputFolder);
+                Assert.NotEqual("/no/such/folder/", Settings.Default.outputFolder);
+                Assert.Equal(Settings.Default.outputFolder, typeof(tray).GetField("outputFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t));
             }
         }
 

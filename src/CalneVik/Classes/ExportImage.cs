@@ -94,6 +94,7 @@ namespace CalneVik.Classes
             }
             // close the PdfWriter
             doc.Close();
+            img.Dispose();
         }
     }
 }

@@ -23,8 +23,10 @@ namespace CalneVik.Classes
         /// <param name="watermark">Image that is used as watermark. </param>
         public System.Drawing.Image CreateWatermark(String baseImage, String watermark, WatermarkOptions options)
         {
-            // Image.FromFile keeps both files locked until the returned images are disposed.
-            return CreateWatermark(System.Drawing.Image.FromFile(baseImage), System.Drawing.Image.FromFile(watermark), options);
+            // Image.FromFile keeps the base file locked until the returned image is disposed; the
+            // watermark image is disposed here.
+            using (System.Drawing.Image mark = System.Drawing.Image.FromFile(watermark))
+                return CreateWatermark(System.Drawing.Image.FromFile(baseImage), mark, options);
         }
 
         /// <summary>
@@ -67,7 +69,7 @@ namespace CalneVik.Classes
                 {
                     SolidBrush shadowBrush = new SolidBrush(Color.Black);
                     Point point = GetXYPos(baseImageOutput, watermarkOutput);
-                    GraphicsPath path = RoundedRect(new Rectangle(point, new Size(watermarkOutput.Width + 1, watermarkOutput.Height)), options.RoundedCorner ? 15 : 0);
+                    GraphicsPath path = RoundedRect(new Rectangle(point, new Size(watermarkOutput.Width, watermarkOutput.Height)), options.RoundedCorner ? 15 : 0);
                     // Moves the tile origin to the target point so the texture starts at the
                     // watermark corner rather than at the image origin.
                     texture.TranslateTransform(point.X, point.Y);
@@ -85,6 +87,7 @@ namespace CalneVik.Classes
             // When DisplayBackground is set this disposes the caller's watermark image. Otherwise
             // it disposes only the copy made by RemoveBackground.
             watermarkOutput.Dispose();
+            imageAttributes.Dispose();
             return baseImageOutput;
         }
 

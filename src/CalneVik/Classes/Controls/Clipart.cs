@@ -249,6 +249,7 @@ namespace CalneVik.Classes.Controls
         {
             btnok.Visible = true;
             btncancel.Visible = true;
+            pictureBox1.Visible = true;
         }
 
         private void Clipart_MouseLeave(object sender, EventArgs e)
@@ -271,8 +272,11 @@ namespace CalneVik.Classes.Controls
 
         private void rotate_ValueChanged(object sender, EventArgs e)
         {
-            // Rotates from originalImage, so the slider value is an absolute angle in degrees.
+            // Rotates from originalImage, so the slider value is an absolute angle in degrees. The
+            // rotated copy it replaces is disposed; the original is kept.
+            Image previous = this.BackgroundImage;
             this.BackgroundImage = imgHelper.RotateImage((Bitmap)originalImage, rotate.Value);
+            if (previous != originalImage) previous?.Dispose();
         }
 
         private void Clipart_MouseDown(object sender, MouseEventArgs e)
@@ -287,6 +291,7 @@ namespace CalneVik.Classes.Controls
                 DragInProgress = true;
 
                 //Get the starting angle between the mouse click and the center of the image
+                ImageCenter = new PointF(Width / 2f, Height / 2f);
                 float dX = e.X - ImageCenter.X;
                 float dY = e.Y - ImageCenter.Y;
                 // Start angle in radians; later moves are measured relative to it.
@@ -323,8 +328,10 @@ namespace CalneVik.Classes.Controls
 
             //Rotate the Image
 
+            Image previous = BackgroundImage;
             RotatedBitmap = imgHelper.RotateImage((Bitmap)originalImage, CurrentAngle);
             BackgroundImage = RotatedBitmap;
+            if (previous != originalImage) previous?.Dispose();
             this.Refresh();
         }
 
