@@ -20,6 +20,7 @@ namespace CalneVik.Tests
         {
             Settings.Default.Reset();
             Information.ToolStrip1Hide = "";
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         private static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -148,6 +149,36 @@ namespace CalneVik.Tests
         }
 
         [Fact]
+        public void ToolbarResetShowsTheHiddenButtonsAgain()
+        {
+            Information.LoadSettings();
+            using (frmSettings f = Open(-1, 0))
+            {
+                f.GetType().GetMethod("ShowPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 4, 0 });
+                ToolStripButton pen = f.page.Controls.Find("toolStrip1", true).Cast<ToolStrip>().Single().Items.OfType<ToolStripButton>().Single(b => b.Name == "btnPen");
+                pen.PerformClick();
+                f.page.GetType().GetMethod("linkLabel1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f.page, new object[] { null, null });
+                Assert.True(pen.Checked);
+                Assert.Equal("", Settings.Default.toolStrip1Hide);
+            }
+        }
+
+        [Fact]
+        public void FinalUrlIsSavedAsTypedWithoutAWarningAtEachKey()
+        {
+            int warnings = 0;
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(m => m.GetType().Name == "MessageBoxForm").ToList().ForEach(m => { warnings++; m.Close(); });
+            closer.Start();
+            using (frmSettings f = Open(5, 4))
+                foreach (char key in "ftp://host/")
+                    Get<TextBox>(f.page, "ftpTxtFinalUrl").AppendText(key.ToString());
+            closer.Stop();
+            Assert.Equal(0, warnings);
+            Assert.Equal("ftp://host/", Settings.Default.ftpFinalUrl);
+        }
+
+        [Fact]
         public void BulkWatermarkWritesCopiesAndCancelStops()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), done = Path.Combine(dir, "done"), stopped = Path.Combine(dir, "stopped");
@@ -181,9 +212,11 @@ namespace CalneVik.Tests
                 BackgroundWorker worker = Get<BackgroundWorker>(page, "b");
                 worker.DoWork += (DoWorkEventHandler)System.Delegate.CreateDelegate(typeof(DoWorkEventHandler), page, "B_DoWork");
                 page.GetType().GetField("target_folder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, done);
+                Control.CheckForIllegalCrossThreadCalls = true;
                 worker.RunWorkerAsync();
                 while (worker.IsBusy)
                     Application.DoEvents();
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("Completed", r.Cells[3].Value));
                 Assert.Equal(new[] { "a.png", "b.png" }, Directory.GetFiles(done).Select(Path.GetFileName).OrderBy(n => n));
                 using (Bitmap output = new Bitmap(Path.Combine(done, "a.png")))
                     Assert.Equal(Color.Red.ToArgb(), output.GetPixel(2, 2).ToArgb());

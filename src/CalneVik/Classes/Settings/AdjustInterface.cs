@@ -30,7 +30,7 @@ namespace CalneVik.Classes.Settings
 
         /// <summary>
         /// This copies the stored settings into the spin boxes and into both preview strips, then
-        /// unchecks the buttons named in the hide list.
+        /// unchecks the buttons named in the hide list and checks the others.
         /// </summary>
         private void loadSettings()
         {
@@ -79,27 +79,22 @@ namespace CalneVik.Classes.Settings
             }
             try
             {
-                // An empty list means every button keeps the Checked state the designer gave it.
-                if (Information.ToolStrip1Hide != "")
+                // Every button is set from the list, so after Reset empties it each button is
+                // checked again.
+                if (Information.ToolStrip1Hide != null)
                 {
                     foreach (ToolStripButton tsb in toolStrip1.Items.OfType<ToolStripButton>())
                     {
                         // Contains matches substrings of the comma-separated list, not whole
                         // entries.
-                        if (Information.ToolStrip1Hide.Contains(tsb.Name))
-                        {
-                            tsb.Checked = false;
-                        }
+                        tsb.Checked = !Information.ToolStrip1Hide.Contains(tsb.Name);
                     }
 
                     foreach (ToolStripButton tsb in toolStrip2.Items.OfType<ToolStripButton>())
                     {
                         // toolStrip2 buttons are looked up in the same ToolStrip1Hide list as
                         // toolStrip1.
-                        if (Information.ToolStrip1Hide.Contains(tsb.Name))
-                        {
-                            tsb.Checked = false;
-                        }
+                        tsb.Checked = !Information.ToolStrip1Hide.Contains(tsb.Name);
                     }
                 }
             }

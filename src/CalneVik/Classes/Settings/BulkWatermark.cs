@@ -91,7 +91,9 @@ namespace CalneVik.Classes.Settings
             if (license.Status == LicenseStatus.Activated || license.Status == LicenseStatus.Limited)
             {
                 FolderBrowserDialog fBrowserDialog = new FolderBrowserDialog();
-                if (System.Windows.Forms.DialogResult.OK == fBrowserDialog.ShowDialog())
+                // While a run is still going Start does nothing: RunWorkerAsync would throw, and a
+                // new folder would redirect that run.
+                if (!b.IsBusy && System.Windows.Forms.DialogResult.OK == fBrowserDialog.ShowDialog())
                 {
                     target_folder = fBrowserDialog.SelectedPath;
                     
@@ -101,7 +103,6 @@ namespace CalneVik.Classes.Settings
                     b.DoWork -= B_DoWork;
                     b.RunWorkerCompleted += B_RunWorkerCompleted;
                     b.DoWork += B_DoWork; ;
-                    // RunWorkerAsync throws if the worker is still busy.
                     b.RunWorkerAsync();
                 }
 
@@ -120,8 +121,9 @@ namespace CalneVik.Classes.Settings
         bool ReplaceImagesDialogShown = false;
         bool ReplaceImages = false;
         /// <summary>
-        /// Runs on the BackgroundWorker thread, so each row is fetched through Invoke on the UI
-        /// thread. A failing image marks only its own row and the loop continues.
+        /// Runs on the BackgroundWorker thread, so each row is fetched and its status written
+        /// through Invoke on the UI thread. A failing image marks only its own row and the loop
+        /// continues.
         /// </summary>
         private void B_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -143,7 +145,7 @@ namespace CalneVik.Classes.Settings
                         break;
                     }
                     
-                    row.Cells[3].Value = "Watermarking";
+                    this.Invoke((MethodInvoker)(() => row.Cells[3].Value = "Watermarking"));
                     string ImageToBeWatermarked = row.Cells[2].Value.ToString();
                     string ex_filename = System.IO.Path.GetFileName(ImageToBeWatermarked);
                     // Only the file name is kept, so "C:\pics\a.png" into "D:\out" gives
@@ -169,12 +171,17 @@ namespace CalneVik.Classes.Settings
                         ReplaceImagesDialogShown = true;
                     }
 
-                    Image watermarked_image = watermark_it(ImageToBeWatermarked);
-                    // With ReplaceImages false, an existing target is kept and nothing is written
-                    // for that image.
+                    using Image watermarked_image = watermark_it(ImageToBeWatermarked);
+                    string status = "Completed";
+                    // With ReplaceImages false, an existing target is kept, nothing is written for
+                    // that image and its row says Skipped.
                     if (ReplaceImages == false && System.IO.File.Exists(target_source) == false)
                     {
                         watermarked_image.Save(target_source);
+                    }
+                    else if (ReplaceImages == false)
+                    {
+                        status = "Skipped";
                     }
                     if (ReplaceImages == true)
                     {
@@ -190,14 +197,14 @@ namespace CalneVik.Classes.Settings
 
 
 
-                    row.Cells[3].Value = "Completed";
+                    this.Invoke((MethodInvoker)(() => row.Cells[3].Value = status));
 
 
 
                 }
                 catch (Exception ex)
                 {
-                    row.Cells[3].Value = "Failed";
+                    this.Invoke((MethodInvoker)(() => row.Cells[3].Value = "Failed"));
                     System.Console.WriteLine(ex.ToString());
 
                 }

@@ -60,12 +60,14 @@ namespace CalneVik.Classes.Settings
                 button14 = Btn("Setup guide", Button14_Click), panel45 = Gate("FTP", button1 = Btn("Activate", button1_Click)));
             panel51.Paint += panel51_Paint;
             ftpTxtPassword.PasswordChar = '*';
+            ftpTxtFinalUrl.Leave += ftpTxtFinalUrl_Leave;
             Fill(tabPage6, chkUploadWebRequest = Toggle("Upload to a web service", chkUploadWebRequest_CheckedChanged),
                 "Address", txtWebRequestAddress = Box(txtWebRequestAddress_TextChanged), "POST field name", txtWebRequestPostName = Box(txtWebRequestPostName_TextChanged),
                 "Final URL ({filename} is replaced)", txtWebRequestFinalUrl = Box(txtWebRequestFinalUrl_TextChanged),
                 "Additional parameters file", txtAdditionalParamsFileAddress = Box(null), btnSelectAdditionalParamsFile = Btn("Select file", btnSelectAdditionalParamsFile_Click),
                 button15 = Btn("Setup guide", Button15_Click), panel57 = Gate("a web service", button2 = Btn("Activate", button2_Click)));
             txtAdditionalParamsFileAddress.ReadOnly = true;
+            txtWebRequestFinalUrl.Leave += txtWebRequestFinalUrl_Leave;
             Fill(tabPage7, chkImgurUpload = Toggle("Upload to Imgur", chkImgurUpload_CheckedChanged),
                 "Application ID", txtImgurApplicationID = Box(txtImgurApplicationID_TextChanged), "Client secret", txtImgurClientSecret = Box(txtImgurClientSecret_TextChanged),
                 linkLabel2 = new LinkLabel { Text = "Register an application", AutoSize = true }, button16 = Btn("Setup guide", Button16_Click),

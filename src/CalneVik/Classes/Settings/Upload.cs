@@ -349,16 +349,15 @@ namespace CalneVik.Classes.Settings
 			this.ftpTxtUsername.Text = ftpUsername;
 			this.ftpTxtPassword.Text = ftpPassword;
 			// Setting the FTP final URL box fires ftpTxtFinalUrl_TextChanged, which has no loaded
-			// guard. A stored value without {filename} therefore shows the warning box while the
-			// page loads.
+			// guard and saves the same value back. The {filename} warning waits until the box is
+			// left.
 			this.ftpTxtFinalUrl.Text = ftpFinalUrl;
 			this.txtAdditionalParamsFileAddress.Text = CalneVik.Properties.Settings.Default.additionalParamsFile;
 			this.txtWebRequestAddress.Text = CalneVik.Properties.Settings.Default.webrequestAddress;
 			webrequestUpload = CalneVik.Properties.Settings.Default.webrequestUpload;
 			this.chkUploadWebRequest.Checked = webrequestUpload;
 			this.txtWebRequestPostName.Text = CalneVik.Properties.Settings.Default.webrequestPostName;
-			// Same as the FTP box: a stored web-request final URL that lacks {filename} raises the
-			// warning during load.
+			// Same as the FTP box: loading saves the value back and shows no warning.
 			this.txtWebRequestFinalUrl.Text = CalneVik.Properties.Settings.Default.webrequestFinalUrl;
             // Only the shown toggles have a loaded guard. The plain text boxes write back and save
             // the value they were just given.
@@ -713,13 +712,18 @@ namespace CalneVik.Classes.Settings
 
 		private void ftpTxtFinalUrl_TextChanged(object sender, EventArgs e)
 		{
-			if (this.ftpTxtFinalUrl.Text.Contains("{filename}"))
-			{
-				Properties.Settings.Default.ftpFinalUrl = this.ftpTxtFinalUrl.Text;
-				Properties.Settings.Default.Save();
-				return;
-			}
-            System.Windows.Forms.MessageBox.Show("{filename} is required in format.");
+			Properties.Settings.Default.ftpFinalUrl = this.ftpTxtFinalUrl.Text;
+			Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// Text without {filename} is kept as typed. The warning comes once the box is left, not
+		/// at each key.
+		/// </summary>
+		private void ftpTxtFinalUrl_Leave(object sender, EventArgs e)
+		{
+			if (!this.ftpTxtFinalUrl.Text.Contains("{filename}"))
+				System.Windows.Forms.MessageBox.Show("{filename} is required in format.");
 		}
 
 		private void chkUploadWebRequest_CheckedChanged(object sender, EventArgs e)
@@ -756,18 +760,19 @@ namespace CalneVik.Classes.Settings
 		}
 
 		/// <summary>
-		/// Uses the same {filename} rule as the FTP final URL: text without it is never saved and
-		/// causes a warning on each change.
+		/// Uses the same {filename} rule as the FTP final URL: every text is saved, and text
+		/// without it is warned about once the box is left.
 		/// </summary>
 		private void txtWebRequestFinalUrl_TextChanged(object sender, EventArgs e)
 		{
-			if (this.txtWebRequestFinalUrl.Text.Contains("{filename}"))
-			{
-				Properties.Settings.Default.webrequestFinalUrl = this.txtWebRequestFinalUrl.Text;
-				Properties.Settings.Default.Save();
-				return;
-			}
-            System.Windows.Forms.MessageBox.Show("{filename} is required in format.");
+			Properties.Settings.Default.webrequestFinalUrl = this.txtWebRequestFinalUrl.Text;
+			Properties.Settings.Default.Save();
+		}
+
+		private void txtWebRequestFinalUrl_Leave(object sender, EventArgs e)
+		{
+			if (!this.txtWebRequestFinalUrl.Text.Contains("{filename}"))
+				System.Windows.Forms.MessageBox.Show("{filename} is required in format.");
 		}
 	}
 }
