@@ -85,8 +85,9 @@ namespace CalneVik
                 var app = new App();
                 app.Run(args);
             }
-            catch (Exception)
+            catch (Exception x)
             {
+                Console.WriteLine(x.ToString());
             }
 
         }

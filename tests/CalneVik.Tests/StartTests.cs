@@ -1,4 +1,8 @@
+using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
@@ -48,6 +52,33 @@ namespace CalneVik.Tests
             thread.Start();
             thread.Join();
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void OfferOpensAtTheBottomRightOfTheWorkingArea()
+        {
+            using (var offer = new CalneVik.Extra.Offer())
+            {
+                offer.Show();
+                Application.DoEvents();
+                Rectangle area = Screen.GetWorkingArea(offer);
+                Assert.Equal(new Point(area.Right - offer.Width - 10, area.Bottom - offer.Height - 10), offer.Location);
+            }
+        }
+
+        [Fact]
+        public void TrackerThatDoesNotAnswerDoesNotHoldUpTheStart()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port);
+            Stopwatch watch = Stopwatch.StartNew();
+            CalneVik.Classes.Warning.Initialize(null);
+            CalneVik.Classes.Warning.Shutdown();
+            WebRequest.DefaultWebProxy = proxy;
+            silent.Stop();
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 5000);
         }
 
         [Fact]

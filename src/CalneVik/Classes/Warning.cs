@@ -30,12 +30,13 @@ namespace CalneVik.Classes
 
         /// <summary>
         /// Sends one report right away, then one every 21,600,000 ms (6 h). A Forms timer ticks on
-        /// the UI thread, so each report can block that thread for up to the 60 s download timeout.
+        /// the UI thread, so each report runs on the thread pool and its download (up to the 60 s
+        /// timeout) does not block that thread.
         /// </summary>
         public void Start(Activatar.ProductLicense license)
         {
             // Initial track immediately
-            Track();
+            System.Threading.Tasks.Task.Run(Track);
 
             // Setup a timer to call Track every 21600000 millisecond (6 hours)
             trackTimer = new System.Windows.Forms.Timer();
@@ -46,7 +47,7 @@ namespace CalneVik.Classes
 
         private void TrackTimer_Tick(object sender, EventArgs e)
         {
-            Track();
+            System.Threading.Tasks.Task.Run(Track);
         }
 
         /// <summary>

@@ -16,7 +16,8 @@ namespace CalneVik.Extra
             Rectangle workingArea = Screen.GetWorkingArea(this);
             // Must follow InitializeComponent so Size holds the designed size. Puts the form 10 px
             // inside the working area's bottom-right corner: in a 1920x1040 area, a 525x625 form
-            // lands at (1385, 405).
+            // lands at (1385, 405). A Manual start position keeps Windows from placing it elsewhere.
+            StartPosition = FormStartPosition.Manual;
             Location = new Point(workingArea.Right - Size.Width - 10, workingArea.Bottom - Size.Height - 10);
         }
 
