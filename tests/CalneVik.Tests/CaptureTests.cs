@@ -118,6 +118,12 @@ namespace CalneVik.Tests
         }
 
         [Fact]
+        public void EqualRowsAreFoundInAHashSet()
+        {
+            Assert.Contains(MainForm.Rows(step(0))[10], new HashSet<PixelsRow>(MainForm.Rows(step(0))));
+        }
+
+        [Fact]
         public void StepsAreStitchedIntoTheWholePage()
         {
             List<CapturedBitmap> captures = new List<CapturedBitmap>();

@@ -57,7 +57,7 @@ namespace ScrollCapture.Models
 
         public override int GetHashCode()
         {
-            return -1356753108 + EqualityComparer<List<BGRA>>.Default.GetHashCode(Pixels);
+            return Pixels.Aggregate(-1356753108, (hash, pixel) => hash * -1521134295 + pixel.GetHashCode());
         }
     }
 }
