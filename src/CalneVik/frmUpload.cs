@@ -1534,6 +1534,8 @@ namespace CalneVik
         private void closeTimer()
         {
             timer.Enabled = true;
+            // Removed first, so each finish leaves the handler attached once.
+            timer.Elapsed -= timer_Elapsed;
             timer.Elapsed += timer_Elapsed;
             timer.Start();
         }

@@ -20,7 +20,7 @@ namespace CalneVik.Classes
             Dictionary<bool, Double> output = new Dictionary<bool, Double>();
             try
             {
-                Process ffmpegProcess = new Process();
+                using Process ffmpegProcess = new Process();
                 ffmpegProcess.StartInfo = new ProcessStartInfo()
                 {
                     FileName = Path.Combine(Application.StartupPath, "ffmpeg.exe"),
@@ -31,8 +31,10 @@ namespace CalneVik.Classes
                     CreateNoWindow = true
                 };
 
-                // uses the StandardError stream because FFMpeg redirects all stream to stderr
+                // uses the StandardError stream because FFMpeg redirects all stream to stderr; it is
+                // read to its end meanwhile, so a long listing cannot fill the pipe and stop ffmpeg
                 ffmpegProcess.Start();
+                Task<string> errorText = ffmpegProcess.StandardError.ReadToEndAsync();
                 String currentLine;
                 while ((currentLine = ffmpegProcess.StandardOutput.ReadLine()) != null)
                 {
@@ -43,7 +45,8 @@ namespace CalneVik.Classes
                         break;
                     }
                 }
-                while ((currentLine = ffmpegProcess.StandardError.ReadLine()) != null)
+                StringReader errorLines = new StringReader(errorText.Result);
+                while ((currentLine = errorLines.ReadLine()) != null)
                 {
                     if (currentLine.Trim().StartsWith("Duration:"))
                     {
