@@ -7,7 +7,7 @@ namespace BrightDataWrapper
 
         public static string Message { get; set; }
 
-        /// <summary>0: the user declined. (2 would open the upgrade form, SnippingTool.2.cs:170.)</summary>
+        /// <summary>0: the user declined. (2 would open the upgrade form, SnippingTool.Toolbar.cs:170.)</summary>
         public static int Init()
         {
             return 0;

@@ -3,18 +3,18 @@
 
 namespace Google.Apis.Drive.v3
 {
-    // Placeholder: AuthenticationHelper.cs:2 and SnippingTool.2.cs:25 only name this namespace.
+    // Placeholder: AuthenticationHelper.cs:2 and SnippingTool.Toolbar.cs:25 only name this namespace.
     internal static class NamespacePlaceholder { }
 }
 
 namespace AForge.Controls
 {
-    // Placeholder: SnippingTool.2.cs:9 only names this namespace.
+    // Placeholder: SnippingTool.Toolbar.cs:9 only names this namespace.
     internal static class NamespacePlaceholder { }
 }
 
 namespace AForge.Video.DirectShow
 {
-    // Placeholder: SnippingTool.2.cs:10 only names this namespace.
+    // Placeholder: SnippingTool.Toolbar.cs:10 only names this namespace.
     internal static class NamespacePlaceholder { }
 }
