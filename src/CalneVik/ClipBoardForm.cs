@@ -147,7 +147,7 @@ namespace CalneVik
                 }
                 // Annotations are drawn on the full bitmap in its coordinates before cropping, so
                 // rcSelect must also be in bitmap pixels.
-                Image image = (Image) CropImage(bmp, rcSelect.X, rcSelect.Y, rcSelect.Width, rcSelect.Height);
+                Image image = CropImage(bmp, rcSelect.X, rcSelect.Y, rcSelect.Width, rcSelect.Height);
                 this.snip = image;
                     // A watermark needs all three: the user setting, a licensed or trial status,
                     // and the constructor flag.

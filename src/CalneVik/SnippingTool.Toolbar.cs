@@ -785,10 +785,9 @@ namespace CalneVik
         {
             try
             {
-                // Reopens recording at the last saved snip position and size. The point is cast to
-                // int, truncating any fractional part.
-                int xCoord = (int)CalneVik.Properties.Settings.Default.lastSnipPoint.X;
-                int yCoord = (int)CalneVik.Properties.Settings.Default.lastSnipPoint.Y;
+                // Reopens recording at the last saved snip position and size.
+                int xCoord = CalneVik.Properties.Settings.Default.lastSnipPoint.X;
+                int yCoord = CalneVik.Properties.Settings.Default.lastSnipPoint.Y;
                 int width = CalneVik.Properties.Settings.Default.lastSnipSize.Width;
                 int height = CalneVik.Properties.Settings.Default.lastSnipSize.Height;
 

@@ -1481,9 +1481,8 @@ namespace CalneVik
 
         private void frmUpload_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Char 27 is Escape. KeyPreview is on, so this fires even when a child control has
-            // focus.
-            if ((int)e.KeyChar == 27) { Close(); }
+            // KeyPreview is on, so this fires even when a child control has focus.
+            if (e.KeyChar == (char)Keys.Escape) { Close(); }
         }
 
         private void btnSaveImage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

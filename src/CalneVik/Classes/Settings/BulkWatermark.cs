@@ -60,7 +60,6 @@ namespace CalneVik.Classes.Settings
             openFileDialog.Filter = "Images|*.png;*.jpg;*.gif";
             openFileDialog.Multiselect = true; 
             openFileDialog.RestoreDirectory = true;
-            DataTable data_file_types = new DataTable();
             if (System.Windows.Forms.DialogResult.OK == openFileDialog.ShowDialog())
             {
                 foreach (string file in openFileDialog.FileNames)
