@@ -744,7 +744,7 @@ namespace CalneVik
             undoactions.AddShape(shape);
 
 
-            comming_from = "drawClipArt";
+            comingFrom = "drawClipArt";
             clipartSelected = true;
 
             this.Refresh();

@@ -240,7 +240,7 @@ namespace CalneVik
         /// <summary>
         /// A right click on arrow, line, circle or rectangle opens the line width menu.
         /// </summary>
-        private void OpenLineSizeeControl(object sender, MouseEventArgs e)
+        private void OpenLineSizeControl(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {

@@ -614,7 +614,7 @@ namespace CalneVik
             this.btnArrow.Size = new System.Drawing.Size(29, 30);
             this.btnArrow.Text = "Arrow (Ctrl + Shift + A)";
             this.btnArrow.Click += new System.EventHandler(this.btnArrow_Click);
-            this.btnArrow.MouseDown += OpenLineSizeeControl;
+            this.btnArrow.MouseDown += OpenLineSizeControl;
             // 
             // btnLine
             // 
@@ -625,7 +625,7 @@ namespace CalneVik
             this.btnLine.Size = new System.Drawing.Size(29, 30);
             this.btnLine.Text = "Line (Ctrl + Shift + L)";
             this.btnLine.Click += new System.EventHandler(this.btnLine_Click);
-            this.btnLine.MouseDown += OpenLineSizeeControl;
+            this.btnLine.MouseDown += OpenLineSizeControl;
             // 
             // btnCircle
             // 
@@ -636,7 +636,7 @@ namespace CalneVik
             this.btnCircle.Size = new System.Drawing.Size(29, 30);
             this.btnCircle.Text = "Circle (Ctrl + Shift + C)";
             this.btnCircle.Click += new System.EventHandler(this.btnCircle_Click);
-            this.btnCircle.MouseDown += OpenLineSizeeControl;
+            this.btnCircle.MouseDown += OpenLineSizeControl;
             // 
             // btnRectangleSquare
             // 
@@ -647,7 +647,7 @@ namespace CalneVik
             this.btnRectangleSquare.Size = new System.Drawing.Size(29, 30);
             this.btnRectangleSquare.Text = "Rectangle (Ctrl + Shift + R)";
             this.btnRectangleSquare.Click += new System.EventHandler(this.btnRectangleSquare_Click);
-            this.btnRectangleSquare.MouseDown += OpenLineSizeeControl;
+            this.btnRectangleSquare.MouseDown += OpenLineSizeControl;
             // 
             // btnText
             // 

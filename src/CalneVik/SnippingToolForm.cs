@@ -68,7 +68,7 @@ namespace CalneVik
         private bool isCopying;
         private bool fillCircle;
         private bool fillRectangle;
-        private int _h = 15;
+        private int highlighterWidth = 15;
 
         private int blurStrength;
 
@@ -77,7 +77,7 @@ namespace CalneVik
         private int currentNumber;
         private StringFormat sf;
         private List<Point> pList;
-        private string comming_from;
+        private string comingFrom;
 
         /// <summary>
         /// Ends a drag. Each tool branch turns the drag into a Shape and pushes it onto the undo
@@ -115,7 +115,7 @@ namespace CalneVik
                 p.Height = EndPoint.Y;
                 // Alpha 110 of 255 leaves the highlighter translucent, so the capture shows
                 // through it.
-                p.pen = new Pen(Color.FromArgb(110, highlighterColor), _h);
+                p.pen = new Pen(Color.FromArgb(110, highlighterColor), highlighterWidth);
                 p.pen.EndCap = LineCap.Square;
                 p.pen.LineJoin = LineJoin.Bevel;
                 undoactions.AddShape(p);
@@ -490,28 +490,28 @@ namespace CalneVik
             try
             {
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                foreach (Shape ls in undoactions.lstShape)
+                foreach (Shape shape in undoactions.lstShape)
                 {
-                    if (ls.shape == ShapesTypes.ShapeTypes.Line)
+                    if (shape.shape == ShapesTypes.ShapeTypes.Line)
                     {
-                        e.Graphics.DrawLine(ls.pen, ls.X, ls.Y, ls.Width, ls.Height);
+                        e.Graphics.DrawLine(shape.pen, shape.X, shape.Y, shape.Width, shape.Height);
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Circle)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Circle)
                     {
                         // Fill is checked against the current tool setting, not a per-shape flag,
                         // so toggling fill redraws every stored ellipse. Width and Height are the end
                         // point here, so the ellipse is normalised with min/max for a drag up or left.
-                        Rectangle ellipse = new Rectangle(Math.Min(ls.X, ls.Width), Math.Min(ls.Y, ls.Height), Math.Abs(ls.X - ls.Width), Math.Abs(ls.Y - ls.Height));
+                        Rectangle ellipse = new Rectangle(Math.Min(shape.X, shape.Width), Math.Min(shape.Y, shape.Height), Math.Abs(shape.X - shape.Width), Math.Abs(shape.Y - shape.Height));
                         if (!fillCircle)
                         {
-                            e.Graphics.DrawEllipse(ls.pen, ellipse);
+                            e.Graphics.DrawEllipse(shape.pen, ellipse);
                         }
                         else
                         {
-                            e.Graphics.FillEllipse(ls.brush, ellipse);
+                            e.Graphics.FillEllipse(shape.brush, ellipse);
                         }
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Number)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Number)
                     {
                         int FontSize = 12;
                         // The font size depends on the running counter, not on this marker's own
@@ -521,22 +521,22 @@ namespace CalneVik
                         {
                             FontSize = 9;
                         }
-                        e.Graphics.FillEllipse(ls.brush, ls.X, ls.Y, ls.Width, ls.Height);
-                        e.Graphics.DrawString(ls.Number, new Font(this.Font.FontFamily, FontSize, FontStyle.Regular), new SolidBrush(Color.White), new Rectangle(ls.X, ls.Y, ls.Width, ls.Height), sf);
+                        e.Graphics.FillEllipse(shape.brush, shape.X, shape.Y, shape.Width, shape.Height);
+                        e.Graphics.DrawString(shape.Number, new Font(this.Font.FontFamily, FontSize, FontStyle.Regular), new SolidBrush(Color.White), new Rectangle(shape.X, shape.Y, shape.Width, shape.Height), sf);
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Arrow)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Arrow)
                     {
-                        e.Graphics.DrawLine(ls.pen, ls.X, ls.Y, ls.Width, ls.Height);
+                        e.Graphics.DrawLine(shape.pen, shape.X, shape.Y, shape.Width, shape.Height);
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Rectangle)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Rectangle)
                     {
                         // Corners are normalised the same way as the blur crop, so the drawn box
                         // matches the blurred image.
-                        Rectangle rect = new Rectangle(Math.Min(ls.X, ls.Width), Math.Min(ls.Y, ls.Height), Math.Abs(ls.X - ls.Width), Math.Abs(ls.Y - ls.Height));
+                        Rectangle rect = new Rectangle(Math.Min(shape.X, shape.Width), Math.Min(shape.Y, shape.Height), Math.Abs(shape.X - shape.Width), Math.Abs(shape.Y - shape.Height));
 
-                        if (ls.blur)
+                        if (shape.blur)
                         {
-                            e.Graphics.DrawImage(ls.Image, rect);
+                            e.Graphics.DrawImage(shape.Image, rect);
                         }
                         else
                         {
@@ -544,41 +544,41 @@ namespace CalneVik
                             // shape.
                             if (!fillRectangle)
                             {
-                                e.Graphics.DrawRectangle(ls.pen, rect);
+                                e.Graphics.DrawRectangle(shape.pen, rect);
                             }
                             else
                             {
-                                e.Graphics.FillRectangle(ls.brush, rect);
+                                e.Graphics.FillRectangle(shape.brush, rect);
                             }
                         }
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Pen)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Pen)
                     {
                         // DrawCurve needs at least two points, so a single click leaves nothing to
                         // draw.
-                        if (ls.Points.Count > 1)
+                        if (shape.Points.Count > 1)
                         {
-                            e.Graphics.DrawCurve(ls.pen, ls.Points.ToArray());
+                            e.Graphics.DrawCurve(shape.pen, shape.Points.ToArray());
                         }
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Highlight)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Highlight)
                     {
-                        if (ls.Points.Count > 1)
+                        if (shape.Points.Count > 1)
                         {
-                            e.Graphics.DrawCurve(ls.pen, ls.Points.ToArray());
+                            e.Graphics.DrawCurve(shape.pen, shape.Points.ToArray());
                         }
 
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Text)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Text)
                     {
-                        textEntry.DrawShape(ls, e.Graphics, ls.pen.Color);
-                        textEntry.Draw(e.Graphics, ls.pen.Color);
+                        textEntry.DrawShape(shape, e.Graphics, shape.pen.Color);
+                        textEntry.Draw(e.Graphics, shape.pen.Color);
                     }
-                    else if (ls.shape == ShapesTypes.ShapeTypes.Clipart)
+                    else if (shape.shape == ShapesTypes.ShapeTypes.Clipart)
                     {
-                        Console.WriteLine(comming_from);
-                        Rectangle rect = new Rectangle(ls.X, ls.Y, ls.Width, ls.Height);
-                        e.Graphics.DrawImage(ls.Image, rect);
+                        Console.WriteLine(comingFrom);
+                        Rectangle rect = new Rectangle(shape.X, shape.Y, shape.Width, shape.Height);
+                        e.Graphics.DrawImage(shape.Image, rect);
                         // The flag is cleared while painting, so placing clip-art is a one-shot
                         // action.
                         clipartSelected = false;
@@ -602,7 +602,7 @@ namespace CalneVik
                     }
                     if (highlighterSelected && !StartPoint.IsEmpty && !EndPoint.IsEmpty) //For Highlighter pen
                     {
-                        using (Pen penh = new Pen(Color.FromArgb(110, highlighterColor), _h))
+                        using (Pen penh = new Pen(Color.FromArgb(110, highlighterColor), highlighterWidth))
                         {
                             penh.LineJoin = LineJoin.Bevel;
                             penh.EndCap = LineCap.Square;

@@ -22,7 +22,7 @@ namespace CalneVik
         private SaveFileDialog sfd;
         private string ftpLink = "";
         private string dropboxLink = "";
-        private string imggurLink = "";
+        private string imgurLink = "";
         private string flickrLink = "";
         private string imageShackLink = "";
         private string imgBBLink = "";
@@ -518,7 +518,7 @@ namespace CalneVik
             System.IO.File.Copy(filePath, tempPath);
 
             fst fst = new fst();
-            response = await fst.SearcbByImage(tempPath, service);
+            response = await fst.SearchByImage(tempPath, service);
             result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
             if (response.First().Key == true && IsWebUrl(response.First().Value))
             {
@@ -899,8 +899,8 @@ namespace CalneVik
                             showCopyLinks = true;
                             copyImgurLinkToolStripMenuItem.Visible = true;
                             copyImgurLinkToolStripMenuItem2.Visible = true;
-                            imggurLink = response.First().Value;
-                            history.insertRemote(new itemRemote() { service = "Imgur", url = imggurLink, datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+                            imgurLink = response.First().Value;
+                            history.insertRemote(new itemRemote() { service = "Imgur", url = imgurLink, datetime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
                         });
                     }
                     else
@@ -1792,8 +1792,8 @@ namespace CalneVik
         {
             try
             {
-                if (imggurLink == "") { return; }
-                Clipboard.SetText(imggurLink);
+                if (imgurLink == "") { return; }
+                Clipboard.SetText(imgurLink);
             }
             catch (Exception)
             {
@@ -1939,8 +1939,8 @@ namespace CalneVik
         {
             try
             {
-                if (!IsWebUrl(imggurLink)) { return; }
-                Information.Open(imggurLink);
+                if (!IsWebUrl(imgurLink)) { return; }
+                Information.Open(imgurLink);
             }
             catch (Exception)
             {

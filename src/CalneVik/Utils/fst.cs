@@ -43,7 +43,7 @@ namespace CalneVik.Utils
             return send("ocr.php", path, new NameValueCollection());
         }
 
-        public Task<Dictionary<bool, string>> SearcbByImage(string path, string service)
+        public Task<Dictionary<bool, string>> SearchByImage(string path, string service)
         {
             return send("search-by-image.php", path, new NameValueCollection { { "service", service } });
         }

@@ -61,20 +61,20 @@ namespace CalneVik.Classes.Settings
             toolStrip2.ImageScalingSize = new Size(Information.ToolStripIconSize, Information.ToolStripIconSize);
 
             // OfType skips the separator in toolStrip2, so only buttons get padding and margin.
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
                 // The Padding constructor takes left, top, right, bottom. That makes the values
                 // 1–4 left, top, right and bottom, and the same order holds for the margins.
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
             try
@@ -232,14 +232,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
 
@@ -267,14 +267,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
 
@@ -302,14 +302,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
 
@@ -337,14 +337,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
+                button.Padding = new Padding(Information.ToolStripIconPadding1, Information.ToolStripIconPadding2,
                     Information.ToolStripIconPadding3, Information.ToolStripIconPadding4);
             }
 
@@ -376,14 +376,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
 
@@ -410,14 +410,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
 
@@ -444,14 +444,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
 
@@ -478,14 +478,14 @@ namespace CalneVik.Classes.Settings
             toolStrip1.AutoSize = false;
             toolStrip2.AutoSize = false;
 
-            foreach (ToolStripButton dg in toolStrip1.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip1.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
-            foreach (ToolStripButton dg in toolStrip2.Items.OfType<ToolStripButton>())
+            foreach (ToolStripButton button in toolStrip2.Items.OfType<ToolStripButton>())
             {
-                dg.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
+                button.Margin = new Padding(Information.ToolStripIconMargin1, Information.ToolStripIconMargin2,
                     Information.ToolStripIconMargin3, Information.ToolStripIconMargin4);
             }
 

@@ -37,7 +37,7 @@ namespace CalneVik.Classes.Settings
 
             Fill(tabPage1, toggleSwitch1 = Toggle("Upload to ImgHostr", toggleSwitch1_CheckedChanged),
                 lblAccountStatus = new Label { AutoSize = true }, "Email", txtAccountEmail = Box(null), "Password", txtAccountPassword = Box(null),
-                btnAccountLogin = Btn("Login", btnAccountLogin_Click), btnAaccountCreate = Btn("Create account", btnAaccountCreate_Click),
+                btnAccountLogin = Btn("Login", btnAccountLogin_Click), btnAccountCreate = Btn("Create account", btnAccountCreate_Click),
                 Link("About ImgHostr", "fst"), button4 = Btn("Setup guide", button4_Click));
             txtAccountPassword.PasswordChar = '*';
             Fill(tabPage2, chkDropboxUpload = Toggle("Upload to Dropbox", chkDropboxUpload_CheckedChanged),

@@ -26,7 +26,7 @@ namespace CalneVik.Classes.Settings
 		private Panel panel2;
 		private Panel panel3;
 		private Button btnAccountLogin;
-		private Button btnAaccountCreate;
+		private Button btnAccountCreate;
 		private TextBox txtAccountEmail;
 		private Messir.Windows.Forms.TabStrip tabStrip2;
 		private ToolStripButton toolStripButton1;
@@ -458,7 +458,7 @@ namespace CalneVik.Classes.Settings
 			}
 		}
 
-		private void btnAaccountCreate_Click(object sender, EventArgs e)
+		private void btnAccountCreate_Click(object sender, EventArgs e)
 		{
 			Information.Open("http://imghostr.com/register");
 		}
