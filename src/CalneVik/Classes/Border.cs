@@ -170,10 +170,10 @@ namespace CalneVik.Classes
             if (picture.legend != "")
             {
                 // Reached for any legend other than the empty string, null included.
-                StringFormat lagendFormat = new StringFormat();
+                StringFormat legendFormat = new StringFormat();
                 //set so that the middle horizontal and vertical point is the 
-                lagendFormat.Alignment = StringAlignment.Center;
-                lagendFormat.LineAlignment = StringAlignment.Center;
+                legendFormat.Alignment = StringAlignment.Center;
+                legendFormat.LineAlignment = StringAlignment.Center;
 
                 // The font size is 5% of the preview height, which is 21.4 pt at 428.
                 Font ft = new Font("Calibri", picture.prevHeight * POLA_FONT_SIZE_PERCENT, FontStyle.Bold);
@@ -185,9 +185,9 @@ namespace CalneVik.Classes
                     POLA_LEGEND_RECT_PERCENT.Height * picture.prevHeight);
 
                 graph.DrawString(picture.legend, ft,
-                    Brushes.Black, textRect, lagendFormat);
+                    Brushes.Black, textRect, legendFormat);
                 ft.Dispose();
-                lagendFormat.Dispose();
+                legendFormat.Dispose();
             }
 
             b.Dispose();

@@ -37,14 +37,14 @@ namespace CalneVik.Classes
         {
             // The matrix keeps the colours and scales alpha by Opacity / 100, so Opacity 40 draws
             // the watermark at 40% of its own alpha.
-            float[][] matrixItens = {
+            float[][] matrixItems = {
                new float[] {1, 0, 0, 0, 0},
                new float[] {0, 1, 0, 0, 0},
                new float[] {0, 0, 1, 0, 0},
                new float[] {0, 0, 0, options.Opacity / 100f, 0},
                new float[] {0, 0, 0, 0, 1}};
 
-            ColorMatrix colorMatrix = new ColorMatrix(matrixItens);
+            ColorMatrix colorMatrix = new ColorMatrix(matrixItems);
 
             ImageAttributes imageAttributes = new ImageAttributes();
             imageAttributes.SetColorMatrix(colorMatrix);
