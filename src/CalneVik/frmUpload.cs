@@ -229,8 +229,7 @@ namespace CalneVik
                                 // The watermarked image replaces snip, so Save and a later manual
                                 // save both use it. Any failure above is swallowed and the plain
                                 // snip is used.
-                                Image result = (new Watermarker()).CreateWatermark(snippath, watermarkimage, options);
-                                snip = result;
+                                snip = new Watermarker().CreateWatermark(snippath, watermarkimage, options);
                             }
                         }
                         catch
@@ -424,7 +423,6 @@ namespace CalneVik
             Create_Handle();
             Track.Action(new Page() { hostname = "capture-app.example", docpath = "/gif-upload", doctitle = "gif-upload" });
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
             updateTitle("Uploading gif on ImgHostr, please wait");
 
             Temp temp = new Temp();
@@ -436,7 +434,6 @@ namespace CalneVik
 
             fst fst = new fst();
             response = await fst.UploadGif(tempPath);
-            result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
             if (response.First().Key == true)
             {
                 Invoke((MethodInvoker)delegate
@@ -469,7 +466,6 @@ namespace CalneVik
             Create_Handle();
             Track.Action(new Page() { hostname = "capture-app.example", docpath = "/ocr-upload", doctitle = "ocr-upload" });
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
             updateTitle("Uploading on ImgHostr for OCR, please wait");
 
             Temp temp = new Temp();
@@ -479,7 +475,6 @@ namespace CalneVik
 
             fst fst = new fst();
             response = await fst.OCR(tempPath);
-            result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
             if (response.First().Key == true)
             {
                 Invoke((MethodInvoker)delegate
@@ -509,7 +504,6 @@ namespace CalneVik
             Create_Handle();
             Track.Action(new Page() { hostname = "capture-app.example", docpath = "/searchbyimage-upload", doctitle = "searchbyimage-upload" });
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
             updateTitle("Preparing for Search By Image, please wait");
 
             Temp temp = new Temp();
@@ -519,7 +513,6 @@ namespace CalneVik
 
             fst fst = new fst();
             response = await fst.SearchByImage(tempPath, service);
-            result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
             if (response.First().Key == true && IsWebUrl(response.First().Value))
             {
                 Invoke((MethodInvoker)delegate
@@ -772,7 +765,6 @@ namespace CalneVik
             }
 
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
 
             if (imgHostrUpload)
             {
@@ -784,7 +776,6 @@ namespace CalneVik
 
                 fst fst = new fst();
                 response = await fst.Upload(tempPath);
-                result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
                 if (response.First().Key == true)
                 {
                     // Share mode: the link goes to the share target, or to a QR window for "qr",
@@ -877,7 +868,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (imgurUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/imgur-upload", doctitle = "imgur-upload" });
@@ -889,7 +879,6 @@ namespace CalneVik
 
                     imgur imgur = new imgur();
                     response = await imgur.Upload(tempPath);
-                    result.Add("Imgur," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         // Invoke blocks until the UI thread has stored the link and made its copy
@@ -927,7 +916,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (flickrUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/flickr-upload", doctitle = "flickr-upload" });
@@ -939,7 +927,6 @@ namespace CalneVik
 
                     flickr flickr = new flickr();
                     response = await flickr.Upload(tempPath);
-                    result.Add("Flickr," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -972,7 +959,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (imageShackUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/imageshack-upload", doctitle = "imageshack-upload" });
@@ -984,7 +970,6 @@ namespace CalneVik
 
                     imgshack imgshack = new imgshack();
                     response = await imgshack.Upload(tempPath);
-                    result.Add("ImageShack," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1017,7 +1002,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (imgBBUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/imgbb-upload", doctitle = "imgbb-upload" });
@@ -1029,7 +1013,6 @@ namespace CalneVik
 
                     imgbb imgbb = new imgbb();
                     response = await imgbb.Upload(tempPath);
-                    result.Add("ImgBB," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1062,7 +1045,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (ftpUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/ftp-upload", doctitle = "ftp-upload" });
@@ -1074,7 +1056,6 @@ namespace CalneVik
 
                     ftp ftp = new ftp();
                     response = ftp.Upload(tempPath);
-                    result.Add("FTP," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1106,7 +1087,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (dropboxUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/dropbox-upload", doctitle = "dropbox-upload" });
@@ -1118,7 +1098,6 @@ namespace CalneVik
 
                     dropbox drop = new dropbox();
                     response = await drop.Upload(tempPath);
-                    result.Add("Dropbox," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1150,7 +1129,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (googledriveUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/googledrive-upload", doctitle = "googledrive-upload" });
@@ -1162,7 +1140,6 @@ namespace CalneVik
 
                     googledrive googledrive = new googledrive();
                     response = await googledrive.Upload(tempPath);
-                    result.Add("Google Drive," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1191,7 +1168,6 @@ namespace CalneVik
         private async void s3UploadService(string filePath)
         {
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
             // This stage checks only s3Upload, not the license status.
             if (s3Upload)
             {
@@ -1204,7 +1180,6 @@ namespace CalneVik
 
                 s3 s3 = new s3();
                 response = await s3.Upload(tempPath);
-                result.Add("S3," + response.First().Key + "," + response.First().Value);
                 if (response.First().Key == true)
                 {
                     this.Invoke((MethodInvoker)delegate
@@ -1237,7 +1212,6 @@ namespace CalneVik
             if (license.Status == Activatar.LicenseStatus.Genuine || license.Status == Activatar.LicenseStatus.GenuineAdvantage) // activated
             {
                 Dictionary<bool, string> response = new Dictionary<bool, string>();
-                List<string> result = new List<string>();
                 if (webrequestUpload)
                 {
                     Track.Action(new Page() { hostname = "capture-app.example", docpath = "/webrequest-upload", doctitle = "webrequest-upload" });
@@ -1249,7 +1223,6 @@ namespace CalneVik
 
                     webrequest webrequest = new webrequest();
                     response = webrequest.Upload(tempPath);
-                    result.Add("WebRequest," + response.First().Key + "," + response.First().Value);
                     if (response.First().Key == true)
                     {
                         this.Invoke((MethodInvoker)delegate
@@ -1746,7 +1719,6 @@ namespace CalneVik
             string title = txtTitle.Text;
             string description = txtDescription.Text;
             Dictionary<bool, string> response = new Dictionary<bool, string>();
-            List<string> result = new List<string>();
             // A click handler already runs on the UI thread, so this Invoke runs directly; the
             // code after the await also resumes on the UI thread.
             this.Invoke((MethodInvoker)delegate
@@ -1756,7 +1728,6 @@ namespace CalneVik
             });
             fst fst = new fst();
             response = await fst.UploadInformation(title, description, snipkey);
-            result.Add("CalneVik," + response.First().Key + "," + response.First().Value);
             if (response.First().Key == true)
             {
                 this.Invoke((MethodInvoker)delegate
