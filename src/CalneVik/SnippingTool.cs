@@ -148,6 +148,14 @@ namespace CalneVik
 
                 Bitmap bmp1 = (Bitmap)snip;
 
+                // A null snip (a selection with no area) skips the save, but the window still
+                // closes as OK.
+                if (snip == null)
+                {
+                    this.DialogResult = DialogResult.OK;
+                    return false;
+                }
+
                 this.Hide();
 
                 // The name comes from saveAs and filenameFormat, for example "{yyyy}-{MM}" with
@@ -295,7 +303,8 @@ namespace CalneVik
             }
 
 
-            if (DialogResult.OK == sfd.ShowDialog())
+            // A null snip skips the dialog and the save, and the window closes as OK below.
+            if (snip != null && DialogResult.OK == sfd.ShowDialog())
             {
                 filePath = sfd.FileName;
                 extension = Path.GetExtension(filePath);

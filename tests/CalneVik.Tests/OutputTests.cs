@@ -77,6 +77,10 @@ namespace CalneVik.Tests
             Run(Editor(folder, ".png"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
             Run(Editor(folder, ".png"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
             Run(Editor(folder, ".jpeg"), "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
+            // A click without a drag leaves no snip: nothing is written and nothing is thrown.
+            SnippingTool empty = Editor(folder, ".png");
+            typeof(SnippingTool).GetField("rcSelect", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(empty, Rectangle.Empty);
+            Run(empty, "ProcessCmdKey", new Message(), Keys.Control | Keys.S);
             // PDF is a Pro feature here as in Save As: the refusing licence gets the message and no file.
             string message = null;
             EventHandler close = (s, e) => Application.OpenForms.OfType<frmMessage>().ToList().ForEach(m => { message = m.lblMessage.Text; m.Close(); });
